@@ -1,0 +1,54 @@
+using UnityEngine;
+using UnityEngine.UI;
+
+/// <summary>
+/// A while block with a condition, repeated as long as the robot condition holds.
+/// </summary>
+public class EstructuraMientras: EstructuraControl
+{
+    private Condicion condicion;
+    
+    public EstructuraMientras(string nombre, Condicion condicion, GameObject prefab, GameObject instruccionesDisponiblesUI)
+    {
+        this.setNombre(nombre);
+        this.setCondicion(condicion);
+        this.prefab = prefab;
+        this.instruccionesDisponiblesUI = instruccionesDisponiblesUI;
+    }
+
+    public Condicion getCondicion() { return this.condicion; }
+    public void setCondicion(Condicion nuevaCondicion) { this.condicion = nuevaCondicion; }
+
+    /// <summary>
+    /// Hides, not overrides, the base check, so it applies only when called through this type. A
+    /// missing condition is an error, and the base check still runs so its warning is shown too.
+    /// </summary>
+    new public bool esValido(Consola consola)
+    {
+        bool valida = true;
+
+        if (this.getCondicion().getOperacionAsociada() == string.Empty) //Si no tiene condicion, es inválida la estructura
+        {
+            valida = false;
+            consola.agregarMensaje(I18n.Instance.getString("ESCENARIOS_CONSOLA_MIENTRAS_SIN_CONDICION"),"error");
+        }
+
+        return base.esValido(consola) && valida;
+    }
+
+    /// <summary>
+    /// Puts a copy of the block's prefab into the palette of available blocks.
+    /// </summary>
+    public void agregarComoDisponible() //Para mostrar las instrucciones disponibles para programar
+    {
+        GameObject prefabInstrucciones = MonoBehaviour.Instantiate(this.prefab, new Vector3(0, 0, 0), Quaternion.identity); //Instancio el prefab (cargado desde escenario)
+
+        prefabInstrucciones.transform.SetParent(this.instruccionesDisponiblesUI.transform);
+        prefabInstrucciones.GetComponentInChildren<Text>().text = I18n.Instance.getString(this.getNombre());
+
+        //El JSON del prefab solo tiene los datos de la sentencia del escenario, pero no la de la clase en c#, por eso necesito estos métodos
+        prefabInstrucciones.GetComponent<SentenciaModel>().setNombre(this.getNombre());
+        // This type name is stored as text on the palette item, so it must match this class name.
+        prefabInstrucciones.GetComponent<SentenciaModel>().setTipoSentencia("EstructuraMientras");
+    }
+}

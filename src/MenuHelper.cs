@@ -1,0 +1,11 @@
+using UnityEngine;
+
+/// <summary>
+/// Start has no body.
+/// </summary>
+public class MenuHelper : MonoBehaviour {
+    // Use this for initialization
+    void Start () {
+		
+	}
+}
