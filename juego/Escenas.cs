@@ -13,6 +13,7 @@ public static partial class Escenas
         Motor.registrarEscena("Inicio", inicio);
         Motor.registrarEscena("SeleccionIdioma", seleccionIdioma);
         Motor.registrarEscena("SeleccionModo", seleccionModo);
+        registrarMenu();
     }
 
     // ---- pieces

@@ -31,7 +31,9 @@ public class Juego
         Escenas.registrar();
         if (escena != null)
         {
+            Singleton<LocalSave>.Instance.saveToData(new DataOffline());
             Singleton<DataSingleton>.Instance.modoOffline = true;
+            Singleton<LocalSave>.Instance.StartListening();
         }
         Motor.cargarEscena(escena ?? "Inicio");
         correr(1);
@@ -81,20 +83,30 @@ public class Juego
         {
             salida.WriteLine("(" + e.Message + ")");
         }
+        catch (Exception e)
+        {
+            Motor.informar(e);
+        }
         correr(FRAMES_ENTRE_COMANDOS);
     }
 
-    /// <summary>The active object of that name, as the player sees it.</summary>
+    /// <summary>The active object of that name, else the one that shows that text.</summary>
     public GameObject buscar(string nombre)
     {
         GameObject go = GameObject.Find(nombre);
+        if (go == null)
+        {
+            go = Motor.objetosActivos().FirstOrDefault(o => o.GetComponent<Text>() != null && o.GetComponent<Text>().text == nombre);
+        }
         if (go == null) throw new ErrorJugador("no hay ningún objeto activo llamado " + nombre);
         return go;
     }
 
     private void clic(string nombre)
     {
-        Button boton = buscar(nombre).GetComponent<Button>();
+        Transform t = buscar(nombre).transform;
+        while (t.parent != null && t.GetComponent<Button>() == null) t = t.parent;
+        Button boton = t.GetComponent<Button>();
         if (boton == null) throw new ErrorJugador(nombre + " no es un botón");
         if (!boton.enabled || !boton.interactable) throw new ErrorJugador(nombre + " está deshabilitado");
         boton.onClick.Invoke();
@@ -144,7 +156,8 @@ public class Juego
         sb.Append('\n');
         foreach (Transform hijo in go.transform)
         {
-            if (hijo.gameObject.activeSelf) dibujar(hijo.gameObject, nivel + 1, sb);
+            bool textoDelCampo = campo != null && campo.textComponent != null && hijo == campo.textComponent.transform;
+            if (hijo.gameObject.activeSelf && !textoDelCampo) dibujar(hijo.gameObject, nivel + 1, sb);
         }
     }
 

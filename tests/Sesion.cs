@@ -33,6 +33,13 @@ public class Sesion : IDisposable
         return nuevo;
     }
 
+    /// <summary>Loads that scene as the engine does and lets its Start run.</summary>
+    public string abrir(string escena)
+    {
+        UnityEngine.Motor.cargarEscena(escena);
+        return jugar("esperar 0.1");
+    }
+
     public void Dispose()
     {
         Directory.Delete(carpeta, true);

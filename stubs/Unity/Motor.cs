@@ -265,8 +265,16 @@ namespace UnityEngine
             object[] args = m.GetParameters().Length == 0 ? null : new[] { valor };
             object r;
             try { r = m.Invoke(mb, args); }
-            catch (TargetInvocationException e) { System.Runtime.ExceptionServices.ExceptionDispatchInfo.Capture(e.InnerException).Throw(); throw; }
+            catch (TargetInvocationException e) { informar(e.InnerException); return; }
             if (r is IEnumerator rutina) iniciarCorrutina(mb, rutina, nombre);
+        }
+
+        /// <summary>As in Unity, a script's exception is logged and the game goes on.</summary>
+        public static void informar(Exception e)
+        {
+            if (e is TargetInvocationException t && t.InnerException != null) e = t.InnerException;
+            string donde = e.StackTrace?.Split('\n').FirstOrDefault()?.Trim() ?? string.Empty;
+            Debug.LogError(e.GetType().Name + ": " + e.Message + " " + donde);
         }
 
         // ---- coroutines
@@ -285,7 +293,10 @@ namespace UnityEngine
             while (c.pila.Count > 0)
             {
                 IEnumerator e = c.pila.Peek();
-                if (!e.MoveNext()) { c.pila.Pop(); continue; }
+                bool sigue;
+                try { sigue = e.MoveNext(); }
+                catch (Exception ex) { informar(ex); c.terminada = true; return; }
+                if (!sigue) { c.pila.Pop(); continue; }
                 object y = e.Current;
                 if (c.terminada) return;
                 if (y is WaitForSeconds w) { float fin = tiempo + w.segundos; c.espera = () => tiempo + 1e-4f >= fin; }

@@ -24,9 +24,11 @@ namespace UnityEngine.Events
             }
             return copia;
         }
-        protected void invocar(params object[] args)
+        /// <summary>As in Unity, a listener on a destroyed object is skipped.</summary>
+        protected IEnumerable<Delegate> vivos()
         {
-            foreach (Delegate d in oyentes.ToArray()) d.DynamicInvoke(args);
+            foreach (Delegate d in oyentes.ToArray())
+                if (!(d.Target is Object o) || o) yield return d;
         }
     }
 
@@ -34,14 +36,14 @@ namespace UnityEngine.Events
     {
         public void AddListener(UnityAction call) { oyentes.Add(call); }
         public void RemoveListener(UnityAction call) { oyentes.Remove(call); }
-        public void Invoke() { foreach (Delegate d in oyentes.ToArray()) ((UnityAction)d)(); }
+        public void Invoke() { foreach (Delegate d in vivos()) ((UnityAction)d)(); }
     }
 
     public class UnityEvent<T0> : UnityEventBase
     {
         public void AddListener(UnityAction<T0> call) { oyentes.Add(call); }
         public void RemoveListener(UnityAction<T0> call) { oyentes.Remove(call); }
-        public void Invoke(T0 arg0) { foreach (Delegate d in oyentes.ToArray()) ((UnityAction<T0>)d)(arg0); }
+        public void Invoke(T0 arg0) { foreach (Delegate d in vivos()) ((UnityAction<T0>)d)(arg0); }
     }
 }
 
