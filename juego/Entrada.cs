@@ -1,12 +1,14 @@
 using System.Linq;
 using UnityEngine;
 using UnityEngine.EventSystems;
+using UnityEngine.UI;
 
 /// <summary>
 /// The pointer and the player's body: what the engine's event system and physics would raise.
 /// </summary>
 public static class Entrada
 {
+    private const float ALTO_BLOQUE = 10f;
     private static GameObject apuntado;
 
     /// <summary>Moves the pointer off the previous object and onto this one.</summary>
@@ -24,13 +26,82 @@ public static class Entrada
     /// <summary>The player's collider walks into or out of that trigger.</summary>
     public static void trigger(GameObject go, string metodo)
     {
-        GameObject jugador = GameObject.FindWithTag("Player");
+        GameObject jugador = GameObject.FindWithTag("fps");
         Collider col = jugador == null ? null : jugador.GetComponentsInChildren<Collider>().FirstOrDefault();
         go.SendMessage(metodo, col);
     }
 
+    /// <summary>
+    /// arrastrar &lt;bloque&gt; [Programa | fuera | #n]: the block is named by its label (palette first,
+    /// then program) or as #n, the n-th block of the program. It lands at the end of the program,
+    /// before its n-th block, or outside any panel. The engine's drag events run in their order:
+    /// begin, drag, enter or exit the program, drag, drop, end.
+    /// </summary>
     public static void arrastrar(Juego juego, string resto)
     {
-        throw new ErrorJugador("no hay bloques que arrastrar en esta escena");
+        Dropzone zona = Object.FindObjectOfType<Dropzone>();
+        if (zona == null) throw new ErrorJugador("no hay bloques que arrastrar en esta escena");
+        Transform programa = zona.panelALlenar.transform;
+
+        string destino = "Programa";
+        int espacio = resto.LastIndexOf(' ');
+        if (espacio > 0)
+        {
+            string ultimo = resto.Substring(espacio + 1);
+            if (ultimo == "Programa" || ultimo == "fuera" || ultimo.StartsWith("#"))
+            {
+                destino = ultimo;
+                resto = resto.Substring(0, espacio);
+            }
+        }
+        GameObject bloque = buscarBloque(resto, programa);
+        GameObject delante = destino.StartsWith("#") ? buscarBloque(destino, programa) : null;
+        Draggable d = bloque.GetComponent<Draggable>();
+        if (d == null || !d.isActiveAndEnabled) throw new ErrorJugador(resto + " no se puede arrastrar");
+
+        ordenar(programa);
+        PointerEventData datos = new PointerEventData { pointerDrag = bloque, position = bloque.transform.position };
+        d.OnBeginDrag(datos);
+        ordenar(programa);
+        d.OnDrag(datos);
+        if (destino == "fuera") zona.OnPointerExit(datos);
+        else zona.OnPointerEnter(datos);
+        for (int i = 0; i < 3; i++)
+        {
+            ordenar(programa);
+            datos.position = new Vector2(0, delante != null ? delante.transform.position.y + ALTO_BLOQUE / 2 : -1e6f);
+            d.OnDrag(datos);
+        }
+        if (destino != "fuera") zona.OnDrop(datos);
+        d.OnEndDrag(datos);
+    }
+
+    /// <summary>The layout: each child of the program one block lower than the one before.</summary>
+    private static void ordenar(Transform programa)
+    {
+        for (int i = 0; i < programa.childCount; i++)
+        {
+            programa.GetChild(i).position = new Vector3(0, -i * ALTO_BLOQUE, 0);
+        }
+    }
+
+    private static GameObject buscarBloque(string nombre, Transform programa)
+    {
+        if (nombre.StartsWith("#") && int.TryParse(nombre.Substring(1), out int n))
+        {
+            if (n < 1 || n > programa.childCount) throw new ErrorJugador("el programa no tiene bloque " + nombre);
+            return programa.GetChild(n - 1).gameObject;
+        }
+        GameObject paleta = GameObject.FindWithTag("panelInstrucciones");
+        foreach (Transform panel in new[] { paleta == null ? null : paleta.transform, programa })
+        {
+            if (panel == null) continue;
+            foreach (Transform t in panel)
+            {
+                Text etiqueta = t.GetComponentInChildren<Text>();
+                if (etiqueta != null && etiqueta.text == nombre) return t.gameObject;
+            }
+        }
+        throw new ErrorJugador("no hay ningún bloque " + nombre);
     }
 }

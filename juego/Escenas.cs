@@ -14,6 +14,7 @@ public static partial class Escenas
         Motor.registrarEscena("SeleccionIdioma", seleccionIdioma);
         Motor.registrarEscena("SeleccionModo", seleccionModo);
         registrarMenu();
+        registrarEscenario();
     }
 
     // ---- pieces

@@ -144,13 +144,16 @@ public class Juego
 
     private static void dibujar(GameObject go, int nivel, StringBuilder sb)
     {
-        sb.Append(new string(' ', nivel * 2)).Append(go.name);
         Text texto = go.GetComponent<Text>();
+        Image imagen = go.GetComponent<Image>();
+        // An image switched off (a highlight) is not seen.
+        if (imagen != null && !imagen.enabled && texto == null && go.transform.childCount == 0) return;
+        sb.Append(new string(' ', nivel * 2)).Append(go.name);
         InputField campo = go.GetComponent<InputField>();
         Slider slider = go.GetComponent<Slider>();
         Button boton = go.GetComponent<Button>();
         if (campo != null) sb.Append(" [").Append(campo.text).Append(']');
-        else if (texto != null && texto.enabled) sb.Append(": ").Append(texto.text.Replace("\n", " / "));
+        else if (texto != null && texto.enabled) sb.Append(": ").Append(texto.text.Replace("\n", " / ")).Append(color(texto.color));
         if (slider != null) sb.Append(" [").Append(slider.value).Append(']');
         if (boton != null && (!boton.enabled || !boton.interactable)) sb.Append(" (deshabilitado)");
         sb.Append('\n');
@@ -159,6 +162,14 @@ public class Juego
             bool textoDelCampo = campo != null && campo.textComponent != null && hijo == campo.textComponent.transform;
             if (hijo.gameObject.activeSelf && !textoDelCampo) dibujar(hijo.gameObject, nivel + 1, sb);
         }
+    }
+
+    private static string color(Color c)
+    {
+        if (c == Color.green) return " {verde}";
+        if (c == Color.yellow) return " {amarillo}";
+        if (c == Color.red) return " {rojo}";
+        return string.Empty;
     }
 
     public TextWriter getSalida()

@@ -15,7 +15,7 @@ public class EndpointsSingleton : Singleton<EndpointsSingleton>
     /// <summary>
     /// The base ends with a slash, so each endpoint method appends only its path.
     /// </summary>
-    private string URL = "https://api.game-server.example/api/";
+    private string URL = System.Environment.GetEnvironmentVariable("GAME_SERVER_URL") ?? "https://api.game-server.example/api/";
 
     /// <summary>
     /// Protected so instances come only through the Singleton base.

@@ -104,6 +104,8 @@ namespace UnityEngine
         {
             foreach (GameObject go in raices.ToArray())
                 if (!go.persistente) destruirYa(go);
+            if (prefabs != null)
+                foreach (Transform t in prefabs.transform.hijos.ToArray()) destruirYa(t.gameObject);
             escenaActual = nombre;
             escenaCargada?.Invoke(nombre);
             if (constructores.TryGetValue(nombre, out Action constructor)) construir(constructor);
@@ -119,6 +121,7 @@ namespace UnityEngine
             foreach (GameObject go in objetosActivos().ToList())
                 foreach (Component c in go.componentes.ToArray())
                 {
+                    if (c is Behaviour b && !(c is MonoBehaviour) && b.habilitado && !b.destruido && go.activeInHierarchy) b.actualizarMotor();
                     if (!(c is MonoBehaviour mb) || mb.destruido || !mb.habilitado || !go.activeInHierarchy) continue;
                     if (!mb.iniciado) { mb.iniciado = true; llamar(mb, "Start", null); }
                     if (!mb.destruido && mb.habilitado && go.activeInHierarchy) llamar(mb, "Update", null);

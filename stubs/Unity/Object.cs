@@ -124,14 +124,15 @@ namespace UnityEngine
             foreach (Component c in componentes) if (c is T t && !c.destruido) lista.Add(t);
             return lista.ToArray();
         }
-        public T GetComponentInChildren<T>()
+        public T GetComponentInChildren<T>() { return GetComponentInChildren<T>(false); }
+        public T GetComponentInChildren<T>(bool includeInactive)
         {
             T propio = GetComponent<T>();
             if (propio != null && !propio.Equals(null)) return propio;
             foreach (Transform hijo in transform)
             {
-                if (!hijo.gameObject.activeSelf) continue;
-                T encontrado = hijo.gameObject.GetComponentInChildren<T>();
+                if (!includeInactive && !hijo.gameObject.activeSelf) continue;
+                T encontrado = hijo.gameObject.GetComponentInChildren<T>(includeInactive);
                 if (encontrado != null && !encontrado.Equals(null)) return encontrado;
             }
             return default(T);
@@ -186,6 +187,7 @@ namespace UnityEngine
         public Component GetComponent(Type tipo) { return gameObject.GetComponent(tipo); }
         public T[] GetComponents<T>() { return gameObject.GetComponents<T>(); }
         public T GetComponentInChildren<T>() { return gameObject.GetComponentInChildren<T>(); }
+        public T GetComponentInChildren<T>(bool includeInactive) { return gameObject.GetComponentInChildren<T>(includeInactive); }
         public T[] GetComponentsInChildren<T>() { return gameObject.GetComponentsInChildren<T>(); }
         public T[] GetComponentsInChildren<T>(bool includeInactive) { return gameObject.GetComponentsInChildren<T>(includeInactive); }
         public bool CompareTag(string t) { return gameObject.tag == t; }
@@ -207,6 +209,8 @@ namespace UnityEngine
             }
         }
         public bool isActiveAndEnabled { get { return habilitado && gameObject.activeInHierarchy; } }
+        /// <summary>The engine's own work each frame (the animator's).</summary>
+        internal virtual void actualizarMotor() { }
     }
 
     public class MonoBehaviour : Behaviour
@@ -306,6 +310,12 @@ namespace UnityEngine
         public void Rotate(Vector3 euler) { localRotation = localRotation * Quaternion.Euler(euler); }
         public void Rotate(float x, float y, float z) { Rotate(new Vector3(x, y, z)); }
         public void LookAt(Transform t) { }
+        public void RotateAround(Vector3 point, Vector3 axis, float angle)
+        {
+            Quaternion q = Quaternion.AngleAxis(angle, axis);
+            localPosition = point + q * (localPosition - point);
+            localRotation = q * localRotation;
+        }
     }
 
     public class RectTransform : Transform

@@ -1,0 +1,341 @@
+using UnityEngine;
+using UnityEngine.UI;
+
+/// <summary>Choosing a level and playing it.</summary>
+public static partial class Escenas
+{
+    private static void registrarEscenario()
+    {
+        Motor.registrarEscena("MenuSeleccionEscenario", menuSeleccionEscenario);
+        Motor.registrarEscena("Escenario", escenario);
+    }
+
+    private static void menuSeleccionEscenario()
+    {
+        Transform canvas = objeto("Canvas", null).transform;
+        MenuSeleccionEscenario menu = canvas.gameObject.AddComponent<MenuSeleccionEscenario>();
+        for (int i = 1; i <= 10; i++)
+        {
+            int numero = i;
+            boton("Escenario " + i, canvas, () => menu.seleccionarEscenario(numero));
+        }
+    }
+
+    // ---- prefabs of the level
+
+    private static GameObject prefab(string nombre)
+    {
+        return objeto(nombre, Motor.raizPrefabs);
+    }
+
+    private static void hijos(Transform padre, bool activos, params string[] nombres)
+    {
+        foreach (string n in nombres) objeto(n, padre).SetActive(activos);
+    }
+
+    /// <summary>A tile with the children its Casillero looks up.</summary>
+    private static GameObject casillero(string nombre)
+    {
+        GameObject go = prefab(nombre);
+        go.AddComponent<Image>();
+        return go;
+    }
+
+    private static Image resaltado(Transform bloque)
+    {
+        Image highlight = objeto("highlight", bloque).AddComponent<Image>();
+        highlight.enabled = false;
+        return highlight;
+    }
+
+    /// <summary>
+    /// A block that can be dragged: its label first, so GetComponentInChildren finds it; its
+    /// Draggable's instruccionPrefab is the block itself.
+    /// </summary>
+    private static GameObject bloque(string nombre, string tag, string etiqueta, GameObject prefabFin)
+    {
+        GameObject go = prefab(nombre);
+        go.tag = tag;
+        go.AddComponent<Image>();
+        go.AddComponent<Button>();
+        go.AddComponent<CanvasGroup>();
+        go.AddComponent<LayoutElement>().preferredHeight = 30;
+        texto(etiqueta, go.transform, string.Empty);
+        resaltado(go.transform);
+        Draggable d = go.AddComponent<Draggable>();
+        d.instruccionPrefab = go;
+        d.prefabEstructuraFin = prefabFin;
+        go.AddComponent<SentenciaModel>();
+        go.AddComponent<CursorGrab>();
+        return go;
+    }
+
+    private static GameObject estructura(string nombre, string tag, GameObject fin)
+    {
+        GameObject go = bloque(nombre, tag, "Text", fin);
+        go.AddComponent<EstructurasHover>();
+        GameObject condicion = objeto("condicion", go.transform);
+        SentenciaModel modelo = condicion.AddComponent<SentenciaModel>();
+        if (tag == "sentenciaEstructuraRepetir")
+        {
+            modelo.setRepeticiones(1);
+            texto("Cantidad", condicion.transform, "1");
+            boton("Mas", condicion.transform, modelo.aumentarRepeticiones);
+            boton("Menos", condicion.transform, modelo.disminuirRepeticiones);
+        }
+        else
+        {
+            modelo.setOperacionAsociada(string.Empty);
+            texto("nombre", condicion.transform, string.Empty);
+        }
+        condicion.SetActive(false);
+        return go;
+    }
+
+    private static GameObject modeloRobot(string nombre, StateMachineBehaviour idle, StateMachineBehaviour agarrar, StateMachineBehaviour destruir)
+    {
+        GameObject go = prefab(nombre);
+        Animator animator = go.AddComponent<Animator>();
+        ActualizarVelocidadAnimator velocidad = new ActualizarVelocidadAnimator();
+        animator.agregarEstado("Idle", "Idle", idle == null ? new StateMachineBehaviour[] { velocidad } : new[] { idle, velocidad });
+        foreach (string estado in new[] { "Avanzar", "Chocar", "Izquierda", "Derecha", "Terminar", "Excavar" })
+        {
+            animator.agregarEstado(estado, estado, velocidad);
+        }
+        animator.agregarEstado("Agarrar", "Agarrar", agarrar == null ? new StateMachineBehaviour[] { velocidad } : new[] { agarrar, velocidad });
+        animator.agregarEstado("Destruir", "Destruir", destruir == null ? new StateMachineBehaviour[] { velocidad } : new[] { destruir, velocidad });
+        GameObject camara = objeto("Camara", go.transform);
+        camara.AddComponent<Camera>();
+        camara.AddComponent<CamaraModel>();
+        camara.SetActive(false);
+        return go;
+    }
+
+    // ---- the level
+
+    private static void escenario()
+    {
+        // Tiles
+        GameObject primero = casillero("Primero");
+        GameObject vacio = casillero("Vacio");
+        GameObject pieza = casillero("Pieza");
+        hijos(pieza.transform, false, "pieza1", "pieza2", "pieza3");
+        GameObject pared = casillero("Pared");
+        objeto("pared", pared.transform);
+        GameObject explosion = objeto("explosion", pared.transform);
+        explosion.AddComponent<Rigidbody>();
+        explosion.AddComponent<ExplosionPared>();
+        explosion.SetActive(false);
+        GameObject cofre = casillero("Cofre");
+        hijos(objeto("cofre", cofre.transform).transform, false, "pieza1", "pieza2", "pieza3");
+        GameObject tierra = casillero("Tierra");
+        objeto("tierra", tierra.transform);
+        hijos(tierra.transform, false, "pieza1", "pieza2", "pieza3", "Excavar Particulas Lento", "Excavar Particulas Medio", "Excavar Particulas Rapido");
+        tierra.AddComponent<ParticulasTierra>();
+        GameObject agua = casillero("Agua");
+
+        // Blocks
+        GameObject fin = bloque("Fin", "sentenciaFin", "Text", null);
+        fin.GetComponentInChildren<Text>().text = "Fin";
+        fin.AddComponent<EstructurasHover>();
+        GameObject instruccion = bloque("Instruccion", "sentenciaInstruccion", "Text", null);
+        GameObject condicion = bloque("Condicion", "sentenciaCondicion", "nombre", null);
+        GameObject si = estructura("Si", "sentenciaEstructura", fin);
+        GameObject mientras = estructura("Mientras", "sentenciaEstructura", fin);
+        GameObject repetir = estructura("Repetir", "sentenciaEstructuraRepetir", fin);
+        GameObject mensaje = prefab("Mensaje");
+        mensaje.AddComponent<Text>();
+
+        // Robot models
+        GameObject explorador = modeloRobot("Explorador", null, null, null);
+        GameObject laserbot = modeloRobot("Laserbot", new LaserbotIdle(), new LaserbotAbrirCaja(), new LaserbotDestruirParticulas());
+        GameObject laser = objeto("Laser Rapido", objeto("Cube.003", objeto("brazoInferiorDerecho", objeto("brazoSuperiorDerecho", objeto("torso", objeto("Armature", laserbot.transform).transform).transform).transform).transform).transform);
+        laser.SetActive(false);
+        GameObject drone = modeloRobot("Drone", null, new DroneAgarrarParticulas(), null);
+        objeto("Agarrar Particulas", drone.transform).SetActive(false);
+        GameObject perrobot = modeloRobot("Perrobot", new PerrobotIdle(), null, null);
+
+        // The world: the main camera beside the tiles
+        Transform mundo = objeto("Mundo", null).transform;
+        GameObject camaraPrincipal = objeto("Camara Principal", mundo);
+        camaraPrincipal.AddComponent<Camera>();
+        camaraPrincipal.AddComponent<CamaraModel>();
+        GameObject casilleros = objeto("Casilleros", mundo);
+
+        Transform sonidos = objeto("Sonidos", null).transform;
+        foreach (string s in new[] { "Win", "Error", "InstruccionDrop" }) objeto(s, sonidos).AddComponent<AudioSource>();
+
+        Transform canvas = objeto("Canvas", null).transform;
+        Transform helpers = objeto("Helpers", null).transform;
+        EscenarioHelper escenario = objeto("EscenarioHelper", helpers).AddComponent<EscenarioHelper>();
+        ProgramaHelper programa = objeto("ProgramaHelper", helpers).AddComponent<ProgramaHelper>();
+        RobotSeleccionHelper seleccion = objeto("RobotSeleccionHelper", helpers).AddComponent<RobotSeleccionHelper>();
+        RobotMovimientoHelper movimiento = objeto("RobotMovimientoHelper", helpers).AddComponent<RobotMovimientoHelper>();
+        MapaHelper mapa = objeto("MapaHelper", helpers).AddComponent<MapaHelper>();
+        ConsolaHelper consola = objeto("ConsolaHelper", helpers).AddComponent<ConsolaHelper>();
+        FeedbackHelper feedback = objeto("FeedbackHelper", helpers).AddComponent<FeedbackHelper>();
+        CamaraHelper camara = objeto("CamaraHelper", helpers).AddComponent<CamaraHelper>();
+        NotificacionesHelper notificaciones = objeto("NotificacionesHelper", helpers).AddComponent<NotificacionesHelper>();
+
+        // Speed
+        Slider slider = objeto("Slider", canvas).AddComponent<Slider>();
+        slider.minValue = 0.5f;
+        slider.maxValue = 3;
+        slider.value = 1;
+
+        // Palette, program and console
+        textoI18n("TituloInstrucciones", canvas, "ESCENARIOS_TITULO_PANEL_INSTRUCCIONES");
+        GameObject paleta = objeto("Instrucciones", canvas);
+        paleta.tag = "panelInstrucciones";
+        textoI18n("TituloPrograma", canvas, "ESCENARIOS_TITULO_PANEL_PROGRAMA");
+        GameObject vista = objeto("VistaPrograma", canvas);
+        vista.AddComponent<ScrollRect>();
+        GameObject panelPrograma = objeto("Programa", vista.transform);
+        panelPrograma.tag = "panelPrograma";
+        GameObject scrollbar = objeto("ScrollbarPrograma", vista.transform);
+        scrollbar.AddComponent<Scrollbar>();
+        Dropzone zona = panelPrograma.AddComponent<Dropzone>();
+        zona.panelALlenar = panelPrograma;
+        zona.scrollbar = scrollbar;
+
+        GameObject vistaConsola = objeto("VistaConsola", canvas);
+        vistaConsola.AddComponent<ScrollRect>();
+        GameObject panelConsola = objeto("Consola", vistaConsola.transform);
+        Transform luces = objeto("Luces", vistaConsola.transform).transform;
+        consola.consolaLuzVerde = objeto("LuzVerde", luces);
+        consola.consolaLuzAmarilla = objeto("LuzAmarilla", luces);
+        consola.consolaLuzRoja = objeto("LuzRoja", luces);
+        foreach (GameObject luz in new[] { consola.consolaLuzVerde, consola.consolaLuzAmarilla, consola.consolaLuzRoja }) luz.SetActive(false);
+        consola.prefabMensajeConsola = mensaje;
+        consola.consolaUI = panelConsola;
+        consola.scrollbar = vistaConsola;
+        consola.colorNormal = Color.green;
+        consola.colorAdvertencia = Color.yellow;
+        consola.colorError = Color.red;
+        consola.feedbackHelper = feedback.gameObject;
+
+        // Buttons around the program
+        programa.botonEjecutar = boton("Ejecutar", canvas, escenario.construirPrograma).gameObject;
+        programa.botonParar = boton("Parar", canvas, programa.parar).gameObject;
+        programa.botonParar.SetActive(false);
+        programa.botonBorrar = boton("Borrar", canvas, programa.limpiarPrograma).gameObject;
+        programa.botonCambiarRobot = boton("CambiarRobot", canvas, seleccion.abrirPanelDeEleccionDeRobot).gameObject;
+        programa.botonTutoriales = boton("Guias", canvas, null).gameObject;
+        programa.botonSalir = boton("Salir", canvas, escenario.salir).gameObject;
+        boton("Camara", canvas, camara.cambiarCamara);
+
+        // Feedback and badge panels
+        GameObject panelFeedback = objeto("Feedback", canvas);
+        Transform pf = objeto("Panel", panelFeedback.transform).transform;
+        textoI18n("Titulo", pf, "ESCENARIOS_PANEL_FEEDBACK_TITULO");
+        Transform badgeFeedback = objeto("Badge", pf).transform;
+        Transform fb = objeto("Feedback", pf).transform;
+        texto("Text", objeto("Subtitulo", fb).transform, string.Empty);
+        texto("Tips", fb, string.Empty);
+        boton("Reintentar", pf, () => panelFeedback.SetActive(false));
+        boton("Continuar", pf, escenario.salir);
+
+        GameObject panelInsignia = objeto("Insignia", canvas);
+        Transform pi = objeto("Panel", panelInsignia.transform).transform;
+        Transform badgeInsignia = objeto("Badge", pi).transform;
+        textoI18n("Nombre Insignia", pi, "ESCENARIOS_PANEL_INSIGNIA_SIN_INSIGNIA");
+        boton("Cerrar", pi, () => panelInsignia.SetActive(false));
+        for (int i = 0; i <= 5; i++)
+        {
+            objeto(i.ToString(), badgeFeedback).AddComponent<Image>().gameObject.SetActive(i == 0);
+            objeto(i.ToString(), badgeInsignia).AddComponent<Image>().gameObject.SetActive(i == 0);
+        }
+        programa.botonBadge = boton("BotonInsignia", canvas, () => panelInsignia.SetActive(true)).gameObject;
+        panelFeedback.SetActive(false);
+        panelInsignia.SetActive(false);
+
+        GameObject avisos = objeto("Notificaciones", canvas);
+        avisos.AddComponent<Text>();
+        avisos.AddComponent<Notificaciones>();
+        avisos.SetActive(false);
+        notificaciones.notificaciones = avisos;
+
+        // Robot panel
+        GameObject panelRobot = objeto("PanelRobot", canvas);
+        textoI18n("TituloRobot", panelRobot.transform, "ESCENARIOS_SELECCION_ROBOT_TITULO");
+        seleccion.panelEleccionDeRobot = panelRobot;
+        seleccion.textoNombre = texto("Nombre", panelRobot.transform, string.Empty).gameObject;
+        seleccion.textoDescripcion = texto("Descripcion", panelRobot.transform, string.Empty).gameObject;
+        seleccion.textoDondeSeConsigue = texto("Lugar", panelRobot.transform, string.Empty).gameObject;
+        seleccion.instruccionesPanelUI = objeto("InstruccionesRobot", panelRobot.transform);
+        GameObject[] robots = new GameObject[4];
+        string[] nombres = { "Explorador", "Laserbot", "Drone", "Perrobot" };
+        for (int i = 0; i < 4; i++)
+        {
+            string clave = nombres[i].ToLower();
+            robots[i] = boton(nombres[i], panelRobot.transform, () => seleccion.cambiarDatos(clave)).gameObject;
+            objeto("Candado" + nombres[i], robots[i].transform);
+            objeto("Highlight" + nombres[i], robots[i].transform).SetActive(false);
+        }
+        seleccion.CandadoExplorador = robots[0].transform.Find("CandadoExplorador").gameObject;
+        seleccion.CandadoLaserbot = robots[1].transform.Find("CandadoLaserbot").gameObject;
+        seleccion.CandadoDrone = robots[2].transform.Find("CandadoDrone").gameObject;
+        seleccion.CandadoPerrobot = robots[3].transform.Find("CandadoPerrobot").gameObject;
+        seleccion.hightlightExplorador = robots[0].transform.Find("HighlightExplorador").gameObject;
+        seleccion.hightlightLaserbot = robots[1].transform.Find("HighlightLaserbot").gameObject;
+        seleccion.hightlightDrone = robots[2].transform.Find("HighlightDrone").gameObject;
+        seleccion.hightlightPerrobot = robots[3].transform.Find("HighlightPerrobot").gameObject;
+        boton("Seleccionar", panelRobot.transform, escenario.seleccionarRobot);
+        boton("Cancelar", panelRobot.transform, seleccion.cerrarPanelDeEleccionDeRobot);
+        Transform imagenes = objeto("Robot", canvas).transform;
+        seleccion.imagenRobotExplorador = objeto("ImagenExplorador", imagenes);
+        seleccion.imagenRobotLaserbot = objeto("ImagenLaserbot", imagenes);
+        seleccion.imagenRobotDrone = objeto("ImagenDrone", imagenes);
+        seleccion.imagenRobotPerrobot = objeto("ImagenPerrobot", imagenes);
+        foreach (Transform t in imagenes) t.gameObject.SetActive(false);
+        seleccion.prefabInstruccion = instruccion;
+        seleccion.prefabCondicion = condicion;
+
+        // The helpers' references, as the inspector fills them
+        escenario.padreMapa = casilleros;
+        escenario.instruccionesUI = paleta;
+        escenario.programaHelper = programa.gameObject;
+        escenario.robotSeleccionHelper = seleccion.gameObject;
+        escenario.robotMovimientoHelper = movimiento.gameObject;
+        escenario.mapaHelper = mapa.gameObject;
+        escenario.consolaHelper = consola.gameObject;
+        escenario.feedbackHelper = feedback.gameObject;
+        escenario.camaraHelper = camara.gameObject;
+        escenario.prefabCasilleroPrimero = primero;
+        escenario.prefabCasilleroVacio = vacio;
+        escenario.prefabCasilleroPieza = pieza;
+        escenario.prefabCasilleroPared = pared;
+        escenario.prefabCasilleroCofre = cofre;
+        escenario.prefabCasilleroTierra = tierra;
+        escenario.prefabCasilleroAgua = agua;
+        escenario.prefabInstruccion = instruccion;
+        escenario.prefabCondicion = condicion;
+        escenario.prefabEstructuraSi = si;
+        escenario.prefabEstructuraMientras = mientras;
+        escenario.prefabEstructuraRepetir = repetir;
+
+        programa.prefabInstruccion = instruccion;
+        programa.prefabCondicion = condicion;
+        programa.prefabEstructuraSi = si;
+        programa.prefabEstructuraMientras = mientras;
+        programa.prefabEstructuraRepetir = repetir;
+        programa.instruccionesUI = paleta;
+        programa.programaUI = panelPrograma;
+        programa.scrollbar = scrollbar;
+
+        movimiento.slider = slider.gameObject;
+        movimiento.camaraHelper = camara.gameObject;
+        movimiento.padreMapa = casilleros;
+        movimiento.modeloExplorador = explorador;
+        movimiento.modeloLaserbot = laserbot;
+        movimiento.modeloDrone = drone;
+        movimiento.modeloPerrobot = perrobot;
+
+        feedback.feedbackPanel = panelFeedback;
+        feedback.insigniaConseguidaPanel = panelInsignia;
+        feedback.programaUI = panelPrograma;
+        feedback.notificacionesHelper = notificaciones.gameObject;
+
+        camara.camaraPrincipal = camaraPrincipal;
+    }
+}

@@ -1,0 +1,37 @@
+/// <summary>
+/// Punto de la grilla del mapa. Es la clave del diccionario de casilleros, por eso dos puntos con
+/// las mismas coordenadas son iguales.
+/// </summary>
+public class Punto
+{
+    private int x;
+    private int y;
+
+    public Punto(int x, int y)
+    {
+        this.setX(x);
+        this.setY(y);
+    }
+
+    public int getX() { return this.x; }
+    public void setX(int nuevoX) { this.x = nuevoX; }
+
+    public int getY() { return this.y; }
+    public void setY(int nuevoY) { this.y = nuevoY; }
+
+    public override bool Equals(object obj)
+    {
+        Punto otro = obj as Punto;
+        return otro != null && otro.getX() == this.getX() && otro.getY() == this.getY();
+    }
+
+    public override int GetHashCode()
+    {
+        return this.getX() * 397 ^ this.getY();
+    }
+
+    public override string ToString()
+    {
+        return "(" + this.getX() + ", " + this.getY() + ")";
+    }
+}
