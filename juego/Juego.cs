@@ -59,7 +59,7 @@ public class Juego
         int espacio = linea.IndexOf(' ');
         string comando = espacio < 0 ? linea : linea.Substring(0, espacio);
         string resto = espacio < 0 ? string.Empty : linea.Substring(espacio + 1).Trim();
-        int comentario = resto.IndexOf(" #");
+        int comentario = resto.IndexOf(" # ");
         if (comentario >= 0) resto = resto.Substring(0, comentario).Trim();
         try
         {

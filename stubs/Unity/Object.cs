@@ -266,6 +266,7 @@ namespace UnityEngine
         public void SetParent(Transform p) { SetParent(p, true); }
         public void SetParent(Transform p, bool worldPositionStays)
         {
+            if (p == padre && !(p is null && padre is null)) return;
             bool antes = gameObject.activeInHierarchy;
             if (padre != null) padre.hijos.Remove(this);
             else Motor.quitarRaiz(gameObject);
