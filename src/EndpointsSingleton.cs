@@ -13,7 +13,8 @@ using UnityEngine.UI;
 public class EndpointsSingleton : Singleton<EndpointsSingleton> 
 {
     /// <summary>
-    /// The base ends with a slash, so each endpoint method appends only its path.
+    /// The base ends with a slash, so each endpoint method appends only its path. The variable
+    /// GAME_SERVER_URL, when set, takes its place and must end with a slash too.
     /// </summary>
     private string URL = System.Environment.GetEnvironmentVariable("GAME_SERVER_URL") ?? "https://api.game-server.example/api/";
 

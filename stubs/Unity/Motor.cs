@@ -118,6 +118,7 @@ namespace UnityEngine
         {
             frame++;
             tiempo += tiempoFrame;
+            Input.pasarFrame();
             foreach (GameObject go in objetosActivos().ToList())
                 foreach (Component c in go.componentes.ToArray())
                 {
@@ -141,7 +142,6 @@ namespace UnityEngine
                 if (inv.cada >= 0) invocaciones.Add((inv.mb, inv.metodo, inv.cuando + Math.Max(inv.cada, tiempoFrame), inv.cada));
                 if (inv.mb.gameObject.activeInHierarchy) llamar(inv.mb, inv.metodo, null);
             }
-            Input.pasarFrame();
             foreach (var d in destrucciones.ToArray())
                 if (d.cuando <= tiempo + 1e-4f) { destrucciones.Remove(d); destruirYa(d.obj); }
             if (escenaPendiente != null)
