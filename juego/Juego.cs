@@ -54,13 +54,12 @@ public class Juego
 
     public void ejecutar(string linea)
     {
-        linea = linea.Trim();
+        int comentario = linea.IndexOf(" # ");
+        linea = (comentario >= 0 ? linea.Substring(0, comentario) : linea).Trim();
         if (linea == string.Empty || linea.StartsWith("#")) return;
         int espacio = linea.IndexOf(' ');
         string comando = espacio < 0 ? linea : linea.Substring(0, espacio);
         string resto = espacio < 0 ? string.Empty : linea.Substring(espacio + 1).Trim();
-        int comentario = resto.IndexOf(" # ");
-        if (comentario >= 0) resto = resto.Substring(0, comentario).Trim();
         try
         {
             switch (comando)
