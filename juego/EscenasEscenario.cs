@@ -41,13 +41,6 @@ public static partial class Escenas
         return go;
     }
 
-    private static Image resaltado(Transform bloque)
-    {
-        Image highlight = objeto("highlight", bloque).AddComponent<Image>();
-        highlight.enabled = false;
-        return highlight;
-    }
-
     /// <summary>
     /// A block that can be dragged: its label first, so GetComponentInChildren finds it; its
     /// Draggable's instruccionPrefab is the block itself.
@@ -61,7 +54,7 @@ public static partial class Escenas
         go.AddComponent<CanvasGroup>();
         go.AddComponent<LayoutElement>().preferredHeight = 30;
         texto(etiqueta, go.transform, string.Empty);
-        resaltado(go.transform);
+        objeto("highlight", go.transform).AddComponent<Image>().enabled = false;
         Draggable d = go.AddComponent<Draggable>();
         d.instruccionPrefab = go;
         d.prefabEstructuraFin = prefabFin;
@@ -263,23 +256,25 @@ public static partial class Escenas
         seleccion.textoDescripcion = texto("Descripcion", panelRobot.transform, string.Empty).gameObject;
         seleccion.textoDondeSeConsigue = texto("Lugar", panelRobot.transform, string.Empty).gameObject;
         seleccion.instruccionesPanelUI = objeto("InstruccionesRobot", panelRobot.transform);
-        GameObject[] robots = new GameObject[4];
+        GameObject[] candados = new GameObject[4];
+        GameObject[] resaltados = new GameObject[4];
         string[] nombres = { "Explorador", "Laserbot", "Drone", "Perrobot" };
         for (int i = 0; i < 4; i++)
         {
             string clave = nombres[i].ToLower();
-            robots[i] = boton(nombres[i], panelRobot.transform, () => seleccion.cambiarDatos(clave)).gameObject;
-            objeto("Candado" + nombres[i], robots[i].transform);
-            objeto("Highlight" + nombres[i], robots[i].transform).SetActive(false);
+            Transform robot = boton(nombres[i], panelRobot.transform, () => seleccion.cambiarDatos(clave)).transform;
+            candados[i] = objeto("Candado" + nombres[i], robot);
+            resaltados[i] = objeto("Highlight" + nombres[i], robot);
+            resaltados[i].SetActive(false);
         }
-        seleccion.CandadoExplorador = robots[0].transform.Find("CandadoExplorador").gameObject;
-        seleccion.CandadoLaserbot = robots[1].transform.Find("CandadoLaserbot").gameObject;
-        seleccion.CandadoDrone = robots[2].transform.Find("CandadoDrone").gameObject;
-        seleccion.CandadoPerrobot = robots[3].transform.Find("CandadoPerrobot").gameObject;
-        seleccion.hightlightExplorador = robots[0].transform.Find("HighlightExplorador").gameObject;
-        seleccion.hightlightLaserbot = robots[1].transform.Find("HighlightLaserbot").gameObject;
-        seleccion.hightlightDrone = robots[2].transform.Find("HighlightDrone").gameObject;
-        seleccion.hightlightPerrobot = robots[3].transform.Find("HighlightPerrobot").gameObject;
+        seleccion.CandadoExplorador = candados[0];
+        seleccion.CandadoLaserbot = candados[1];
+        seleccion.CandadoDrone = candados[2];
+        seleccion.CandadoPerrobot = candados[3];
+        seleccion.hightlightExplorador = resaltados[0];
+        seleccion.hightlightLaserbot = resaltados[1];
+        seleccion.hightlightDrone = resaltados[2];
+        seleccion.hightlightPerrobot = resaltados[3];
         boton("Seleccionar", panelRobot.transform, escenario.seleccionarRobot);
         boton("Cancelar", panelRobot.transform, seleccion.cerrarPanelDeEleccionDeRobot);
         Transform imagenes = objeto("Robot", canvas).transform;

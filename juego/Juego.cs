@@ -170,11 +170,6 @@ public class Juego
         if (c == Color.red) return " {rojo}";
         return string.Empty;
     }
-
-    public TextWriter getSalida()
-    {
-        return salida;
-    }
 }
 
 /// <summary>A command the player cannot do: printed, and the game goes on.</summary>

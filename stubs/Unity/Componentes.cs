@@ -13,7 +13,6 @@ namespace UnityEngine
     {
         public float volume = 1;
         public bool isPlaying;
-        public bool loop;
         public void Play() { isPlaying = true; }
         public void Stop() { isPlaying = false; }
     }
@@ -37,9 +36,6 @@ namespace UnityEngine
     public struct AnimatorStateInfo
     {
         public int tagHash;
-        public int shortNameHash;
-        public bool IsName(string name) { return Animator.StringToHash(name) == shortNameHash; }
-        public bool IsTag(string tag) { return Animator.StringToHash(tag) == tagHash; }
     }
 
     public abstract class StateMachineBehaviour
@@ -59,7 +55,7 @@ namespace UnityEngine
         {
             public string nombre, tag;
             public StateMachineBehaviour[] comportamientos;
-            public AnimatorStateInfo info { get { return new AnimatorStateInfo { tagHash = StringToHash(tag), shortNameHash = StringToHash(nombre) }; } }
+            public AnimatorStateInfo info { get { return new AnimatorStateInfo { tagHash = StringToHash(tag),}; } }
         }
         private Dictionary<string, Estado> estados = new Dictionary<string, Estado>();
         private readonly Dictionary<string, bool> bools = new Dictionary<string, bool>();
@@ -76,7 +72,6 @@ namespace UnityEngine
             estados[nombre] = e;
             if (actual == null) actual = e;
         }
-        public string estadoActual { get { return actual?.nombre; } }
 
         public void SetTrigger(string name)
         {
@@ -86,10 +81,7 @@ namespace UnityEngine
             actual = nuevo;
             entrar();
         }
-        public void ResetTrigger(string name) { }
         public void SetBool(string name, bool value) { bools[name] = value; }
-        public bool GetBool(string name) { return bools.TryGetValue(name, out bool b) && b; }
-        public void SetFloat(string name, float value) { }
         public AnimatorStateInfo GetCurrentAnimatorStateInfo(int layerIndex) { return actual == null ? new AnimatorStateInfo() : actual.info; }
 
         private void entrar()
@@ -116,7 +108,6 @@ namespace UnityEngine
     public class SpriteRenderer : Behaviour
     {
         public Sprite sprite;
-        public Color color = Color.white;
     }
 
     public class WWWForm
@@ -132,26 +123,22 @@ namespace UnityEngine
                     return c.ReadAsByteArrayAsync().Result;
             }
         }
-        public Dictionary<string, string> headers { get { return new Dictionary<string, string> { { "Content-Type", "application/x-www-form-urlencoded" } }; } }
     }
 
     /// <summary>
     /// Real HTTP with HttpClient: a body makes a form POST, no body a GET. The request completes in
     /// the constructor; text is "" when no answer came and error says why.
     /// </summary>
-    public class WWW : CustomYieldInstruction, IDisposable
+    public class WWW : CustomYieldInstruction
     {
         private static readonly System.Net.Http.HttpClient cliente = new System.Net.Http.HttpClient { Timeout = TimeSpan.FromSeconds(10) };
         public string text = string.Empty;
         public string error;
-        public bool isDone = true;
-        public string url;
 
         public WWW(string url) : this(url, null, new Dictionary<string, string>()) { }
         public WWW(string url, WWWForm form) : this(url, form.data, new Dictionary<string, string>()) { }
         public WWW(string url, byte[] postData, Dictionary<string, string> headers)
         {
-            this.url = url;
             try
             {
                 var pedido = new System.Net.Http.HttpRequestMessage(postData == null ? System.Net.Http.HttpMethod.Get : System.Net.Http.HttpMethod.Post, url);
@@ -174,7 +161,6 @@ namespace UnityEngine
                 error = (e.InnerException ?? e).Message;
             }
         }
-        public void Dispose() { }
     }
 }
 

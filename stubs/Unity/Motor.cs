@@ -21,7 +21,6 @@ namespace UnityEngine
         internal float segundos;
         public WaitForSeconds(float seconds) { segundos = seconds; }
     }
-    public class WaitForEndOfFrame : YieldInstruction { }
     public class CustomYieldInstruction : IEnumerator
     {
         public virtual bool keepWaiting { get { return false; } }
@@ -48,7 +47,6 @@ namespace UnityEngine
         public static string escenaActual = string.Empty;
         public static float tiempo;
         public static float tiempoFrame = 0.02f;
-        public static int frame;
         public static bool terminado;
         /// <summary>Called with the scene's name when it has no builder.</summary>
         public static Action<string> sinConstructor;
@@ -60,9 +58,8 @@ namespace UnityEngine
             foreach (GameObject go in raices.ToArray()) destruirYa(go);
             raices.Clear(); constructores.Clear(); corrutinas.Clear(); invocaciones.Clear(); destrucciones.Clear();
             pendientesAwake = null; prefabs = null; escenaPendiente = null; escenaActual = string.Empty;
-            tiempo = 0; frame = 0; terminado = false; sinConstructor = null; escenaCargada = null;
+            tiempo = 0; terminado = false; sinConstructor = null; escenaCargada = null;
             Input.limpiar();
-            Application.reiniciar();
         }
 
         public static void registrarEscena(string nombre, Action constructor) { constructores[nombre] = constructor; }
@@ -84,7 +81,7 @@ namespace UnityEngine
         internal static bool esPrefab(GameObject go) { return prefabs != null && go.transform.root.gameObject == prefabs; }
 
         /// <summary>Builds objects with Awake held back until the builder has filled their fields.</summary>
-        public static void construir(Action constructor)
+        private static void construir(Action constructor)
         {
             bool exterior = pendientesAwake == null;
             if (exterior) pendientesAwake = new List<MonoBehaviour>();
@@ -116,7 +113,6 @@ namespace UnityEngine
         /// <summary>One frame: Start, Update, coroutines and invokes, then destroys and loads.</summary>
         public static void correrFrame()
         {
-            frame++;
             tiempo += tiempoFrame;
             Input.pasarFrame();
             foreach (GameObject go in objetosActivos().ToList())
@@ -139,7 +135,7 @@ namespace UnityEngine
                 if (inv.cuando > tiempo + 1e-4f || !invocaciones.Contains(inv)) continue;
                 invocaciones.Remove(inv);
                 if (inv.mb.destruido) continue;
-                if (inv.cada >= 0) invocaciones.Add((inv.mb, inv.metodo, inv.cuando + Math.Max(inv.cada, tiempoFrame), inv.cada));
+                invocaciones.Add((inv.mb, inv.metodo, inv.cuando + Math.Max(inv.cada, tiempoFrame), inv.cada));
                 if (inv.mb.gameObject.activeInHierarchy) llamar(inv.mb, inv.metodo, null);
             }
             foreach (var d in destrucciones.ToArray())
@@ -315,7 +311,6 @@ namespace UnityEngine
             foreach (Coroutine c in corrutinas.Where(c => c.duenio == mb && cual(c)).ToList()) c.terminada = true;
         }
         internal static void repetir(MonoBehaviour mb, string metodo, float cuando, float cada) { invocaciones.Add((mb, metodo, tiempo + cuando, cada)); }
-        internal static void cancelar(MonoBehaviour mb, string metodo) { invocaciones.RemoveAll(i => i.mb == mb && (metodo == null || i.metodo == metodo)); }
 
         // ---- Instantiate
 
@@ -342,7 +337,6 @@ namespace UnityEngine
             GameObject nuevo = new GameObject(go.name + (mapa.Count == 0 ? "(Clone)" : ""), t);
             nuevo.activo = false;
             nuevo.tag = go.tag;
-            nuevo.layer = go.layer;
             mapa[go] = nuevo;
             mapa[go.transform] = t;
             t.localPosition = go.transform.localPosition;

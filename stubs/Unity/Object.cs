@@ -25,7 +25,6 @@ namespace UnityEngine
 
         public static void Destroy(Object o) { if (!esNulo(o)) Motor.destruir(o); }
         public static void Destroy(Object o, float t) { if (!esNulo(o)) Motor.destruir(o, t); }
-        public static void DestroyImmediate(Object o) { if (!esNulo(o)) Motor.destruirYa(o); }
         public static void DontDestroyOnLoad(Object o)
         {
             GameObject go = o is Component c ? c.gameObject : o as GameObject;
@@ -37,14 +36,6 @@ namespace UnityEngine
         public static T Instantiate<T>(T original, Vector3 position, Quaternion rotation) where T : Object
         {
             T copia = (T)Motor.clonar(original, null);
-            Transform t = copia is Component c ? c.transform : (copia as GameObject).transform;
-            t.position = position;
-            t.rotation = rotation;
-            return copia;
-        }
-        public static T Instantiate<T>(T original, Vector3 position, Quaternion rotation, Transform parent) where T : Object
-        {
-            T copia = Instantiate(original, parent);
             Transform t = copia is Component c ? c.transform : (copia as GameObject).transform;
             t.position = position;
             t.rotation = rotation;
@@ -69,7 +60,6 @@ namespace UnityEngine
         internal bool activo = true;
         internal bool persistente;
         public string tag = "Untagged";
-        public int layer;
         public Transform transform { get; private set; }
 
         public GameObject() : this("New Game Object") { }
@@ -99,7 +89,6 @@ namespace UnityEngine
             else if (antes && !activeInHierarchy) Motor.desactivar(this);
         }
 
-        public bool CompareTag(string t) { return tag == t; }
 
         public T AddComponent<T>() where T : Component { return (T)AddComponent(typeof(T)); }
         public Component AddComponent(Type tipo)
@@ -153,22 +142,13 @@ namespace UnityEngine
                 if (go.name == name) return go;
             return null;
         }
-        public static GameObject FindWithTag(string tag) { return FindGameObjectWithTag(tag); }
-        public static GameObject FindGameObjectWithTag(string tag)
+        public static GameObject FindWithTag(string tag)
         {
             foreach (GameObject go in Motor.objetosActivos())
                 if (go.tag == tag) return go;
             return null;
         }
-        public static GameObject[] FindGameObjectsWithTag(string tag)
-        {
-            List<GameObject> lista = new List<GameObject>();
-            foreach (GameObject go in Motor.objetosActivos())
-                if (go.tag == tag) lista.Add(go);
-            return lista.ToArray();
-        }
 
-        public void SendMessage(string methodName) { SendMessage(methodName, null); }
         public void SendMessage(string methodName, object value)
         {
             foreach (Component c in componentes.ToArray())
@@ -184,14 +164,8 @@ namespace UnityEngine
         public override string name { get { return gameObject.name; } set { gameObject.name = value; } }
 
         public T GetComponent<T>() { return gameObject.GetComponent<T>(); }
-        public Component GetComponent(Type tipo) { return gameObject.GetComponent(tipo); }
-        public T[] GetComponents<T>() { return gameObject.GetComponents<T>(); }
         public T GetComponentInChildren<T>() { return gameObject.GetComponentInChildren<T>(); }
         public T GetComponentInChildren<T>(bool includeInactive) { return gameObject.GetComponentInChildren<T>(includeInactive); }
-        public T[] GetComponentsInChildren<T>() { return gameObject.GetComponentsInChildren<T>(); }
-        public T[] GetComponentsInChildren<T>(bool includeInactive) { return gameObject.GetComponentsInChildren<T>(includeInactive); }
-        public bool CompareTag(string t) { return gameObject.tag == t; }
-        public void SendMessage(string methodName, object value) { gameObject.SendMessage(methodName, value); }
     }
 
     public class Behaviour : Component
@@ -224,22 +198,9 @@ namespace UnityEngine
             MethodInfo m = Motor.metodo(GetType(), methodName);
             return Motor.iniciarCorrutina(this, (IEnumerator)m.Invoke(this, null), methodName);
         }
-        public Coroutine StartCoroutine(string methodName, object value)
-        {
-            MethodInfo m = Motor.metodo(GetType(), methodName);
-            return Motor.iniciarCorrutina(this, (IEnumerator)m.Invoke(this, new[] { value }), methodName);
-        }
         public void StopCoroutine(string methodName) { Motor.pararCorrutinas(this, c => c.nombre == methodName); }
-        public void StopCoroutine(Coroutine rutina) { Motor.pararCorrutinas(this, c => c == rutina); }
-        public void StopCoroutine(IEnumerator rutina) { Motor.pararCorrutinas(this, c => c.pila.Contains(rutina)); }
-        public void StopAllCoroutines() { Motor.pararCorrutinas(this, c => true); }
 
         public void InvokeRepeating(string methodName, float time, float repeatRate) { Motor.repetir(this, methodName, time, repeatRate); }
-        public void Invoke(string methodName, float time) { Motor.repetir(this, methodName, time, -1); }
-        public void CancelInvoke() { Motor.cancelar(this, null); }
-        public void CancelInvoke(string methodName) { Motor.cancelar(this, methodName); }
-
-        public static void print(object message) { Debug.Log(message); }
     }
 
     public class Transform : Component, IEnumerable
@@ -257,11 +218,6 @@ namespace UnityEngine
         // No hierarchy math: world and local values are the same, which is all the scripts need.
         public Vector3 position { get { return localPosition; } set { localPosition = value; } }
         public Quaternion rotation { get { return localRotation; } set { localRotation = value; } }
-        public Vector3 eulerAngles { get { return localRotation.eulerAngles; } set { localRotation = Quaternion.Euler(value); } }
-        public Vector3 localEulerAngles { get { return eulerAngles; } set { eulerAngles = value; } }
-        public Vector3 forward { get { return localRotation * Vector3.forward; } }
-        public Vector3 right { get { return localRotation * Vector3.right; } }
-        public Vector3 up { get { return localRotation * Vector3.up; } }
 
         public void SetParent(Transform p) { SetParent(p, true); }
         public void SetParent(Transform p, bool worldPositionStays)
@@ -286,9 +242,6 @@ namespace UnityEngine
             padre.hijos.Remove(this);
             padre.hijos.Insert(Math.Max(0, Math.Min(index, padre.hijos.Count)), this);
         }
-        public void SetAsLastSibling() { SetSiblingIndex(int.MaxValue); }
-        public void SetAsFirstSibling() { SetSiblingIndex(0); }
-        public bool IsChildOf(Transform otro) { return this == otro || (padre != null && padre.IsChildOf(otro)); }
 
         public Transform Find(string path)
         {
@@ -303,14 +256,11 @@ namespace UnityEngine
             }
             return actual;
         }
-        public Transform FindChild(string path) { return Find(path); }
 
         public IEnumerator GetEnumerator() { return hijos.ToArray().GetEnumerator(); }
 
         public void Translate(Vector3 v) { localPosition += v; }
         public void Rotate(Vector3 euler) { localRotation = localRotation * Quaternion.Euler(euler); }
-        public void Rotate(float x, float y, float z) { Rotate(new Vector3(x, y, z)); }
-        public void LookAt(Transform t) { }
         public void RotateAround(Vector3 point, Vector3 axis, float angle)
         {
             Quaternion q = Quaternion.AngleAxis(angle, axis);
@@ -321,19 +271,11 @@ namespace UnityEngine
 
     public class RectTransform : Transform
     {
-        public Vector2 sizeDelta, anchoredPosition, anchorMin, anchorMax, pivot, offsetMin, offsetMax;
+        public Vector2 offsetMin, offsetMax;
     }
 
     [AttributeUsage(AttributeTargets.Field)]
     public class SerializeField : Attribute { }
     [AttributeUsage(AttributeTargets.Field)]
     public class HideInInspector : Attribute { }
-    [AttributeUsage(AttributeTargets.Field)]
-    public class HeaderAttribute : Attribute { public HeaderAttribute(string header) { } }
-    [AttributeUsage(AttributeTargets.Field)]
-    public class TooltipAttribute : Attribute { public TooltipAttribute(string tooltip) { } }
-    [AttributeUsage(AttributeTargets.Field)]
-    public class RangeAttribute : Attribute { public RangeAttribute(float min, float max) { } }
-    [AttributeUsage(AttributeTargets.Class)]
-    public class RequireComponent : Attribute { public RequireComponent(Type t) { } }
 }

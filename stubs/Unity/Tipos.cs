@@ -10,10 +10,6 @@ namespace UnityEngine
         public float x, y;
         public Vector2(float x, float y) { this.x = x; this.y = y; }
         public static Vector2 zero { get { return new Vector2(0, 0); } }
-        public static Vector2 one { get { return new Vector2(1, 1); } }
-        public static Vector2 operator +(Vector2 a, Vector2 b) { return new Vector2(a.x + b.x, a.y + b.y); }
-        public static Vector2 operator -(Vector2 a, Vector2 b) { return new Vector2(a.x - b.x, a.y - b.y); }
-        public static Vector2 operator *(Vector2 a, float d) { return new Vector2(a.x * d, a.y * d); }
         public static implicit operator Vector3(Vector2 v) { return new Vector3(v.x, v.y, 0); }
         public static implicit operator Vector2(Vector3 v) { return new Vector2(v.x, v.y); }
         public override string ToString() { return "(" + x + ", " + y + ")"; }
@@ -27,16 +23,12 @@ namespace UnityEngine
         public static Vector3 zero { get { return new Vector3(0, 0, 0); } }
         public static Vector3 one { get { return new Vector3(1, 1, 1); } }
         public static Vector3 forward { get { return new Vector3(0, 0, 1); } }
-        public static Vector3 back { get { return new Vector3(0, 0, -1); } }
         public static Vector3 right { get { return new Vector3(1, 0, 0); } }
-        public static Vector3 left { get { return new Vector3(-1, 0, 0); } }
         public static Vector3 up { get { return new Vector3(0, 1, 0); } }
-        public static Vector3 down { get { return new Vector3(0, -1, 0); } }
         public float magnitude { get { return (float)Math.Sqrt(x * x + y * y + z * z); } }
         public Vector3 normalized { get { float m = magnitude; return m > 1e-5f ? this / m : zero; } }
         public static Vector3 operator +(Vector3 a, Vector3 b) { return new Vector3(a.x + b.x, a.y + b.y, a.z + b.z); }
         public static Vector3 operator -(Vector3 a, Vector3 b) { return new Vector3(a.x - b.x, a.y - b.y, a.z - b.z); }
-        public static Vector3 operator -(Vector3 a) { return new Vector3(-a.x, -a.y, -a.z); }
         public static Vector3 operator *(Vector3 a, float d) { return new Vector3(a.x * d, a.y * d, a.z * d); }
         public static Vector3 operator *(float d, Vector3 a) { return a * d; }
         public static Vector3 operator /(Vector3 a, float d) { return new Vector3(a.x / d, a.y / d, a.z / d); }
@@ -44,13 +36,6 @@ namespace UnityEngine
         public static bool operator !=(Vector3 a, Vector3 b) { return !(a == b); }
         public override bool Equals(object o) { return o is Vector3 v && this == v; }
         public override int GetHashCode() { return x.GetHashCode() ^ y.GetHashCode() ^ z.GetHashCode(); }
-        public static float Distance(Vector3 a, Vector3 b) { return (a - b).magnitude; }
-        public static Vector3 Lerp(Vector3 a, Vector3 b, float t) { t = Mathf.Clamp01(t); return a + (b - a) * t; }
-        public static Vector3 MoveTowards(Vector3 a, Vector3 b, float max)
-        {
-            Vector3 d = b - a;
-            return d.magnitude <= max || d.magnitude == 0 ? b : a + d / d.magnitude * max;
-        }
         public override string ToString() { return "(" + x.ToString("F1") + ", " + y.ToString("F1") + ", " + z.ToString("F1") + ")"; }
     }
 
@@ -83,7 +68,6 @@ namespace UnityEngine
                 float ez = (float)(Math.Atan2(2 * (w * z + x * y), 1 - 2 * (x * x + z * z)) * 180 / Math.PI);
                 return new Vector3(normal(ex), normal(ey), normal(ez));
             }
-            set { this = Euler(value); }
         }
         private static float normal(float g) { g = (float)Math.Round(g, 3) % 360f; return g < 0 ? g + 360f : g; }
         public static Quaternion operator *(Quaternion a, Quaternion b)
@@ -108,14 +92,9 @@ namespace UnityEngine
         public Color(float r, float g, float b, float a) { this.r = r; this.g = g; this.b = b; this.a = a; }
         public Color(float r, float g, float b) : this(r, g, b, 1) { }
         public static Color white { get { return new Color(1, 1, 1, 1); } }
-        public static Color black { get { return new Color(0, 0, 0, 1); } }
         public static Color red { get { return new Color(1, 0, 0, 1); } }
         public static Color green { get { return new Color(0, 1, 0, 1); } }
-        public static Color blue { get { return new Color(0, 0, 1, 1); } }
         public static Color yellow { get { return new Color(1, 0.92f, 0.016f, 1); } }
-        public static Color gray { get { return new Color(0.5f, 0.5f, 0.5f, 1); } }
-        public static Color grey { get { return gray; } }
-        public static Color clear { get { return new Color(0, 0, 0, 0); } }
         public static bool operator ==(Color x, Color y) { return x.r == y.r && x.g == y.g && x.b == y.b && x.a == y.a; }
         public static bool operator !=(Color x, Color y) { return !(x == y); }
         public override bool Equals(object o) { return o is Color c && this == c; }
@@ -123,29 +102,12 @@ namespace UnityEngine
         public override string ToString() { return "RGBA(" + r.ToString("F3") + ", " + g.ToString("F3") + ", " + b.ToString("F3") + ", " + a.ToString("F3") + ")"; }
     }
 
-    public struct Color32
-    {
-        public byte r, g, b, a;
-        public Color32(byte r, byte g, byte b, byte a) { this.r = r; this.g = g; this.b = b; this.a = a; }
-        public static implicit operator Color(Color32 c) { return new Color(c.r / 255f, c.g / 255f, c.b / 255f, c.a / 255f); }
-    }
-
     public static class Mathf
     {
         public static int FloorToInt(float f) { return (int)Math.Floor(f); }
-        public static int RoundToInt(float f) { return (int)Math.Round(f, MidpointRounding.ToEven); }
-        public static int CeilToInt(float f) { return (int)Math.Ceiling(f); }
         public static float Max(float a, float b) { return Math.Max(a, b); }
         public static int Max(int a, int b) { return Math.Max(a, b); }
-        public static float Min(float a, float b) { return Math.Min(a, b); }
-        public static int Min(int a, int b) { return Math.Min(a, b); }
-        public static float Abs(float f) { return Math.Abs(f); }
         public static float Clamp(float v, float min, float max) { return Math.Max(min, Math.Min(max, v)); }
-        public static int Clamp(int v, int min, int max) { return Math.Max(min, Math.Min(max, v)); }
-        public static float Clamp01(float v) { return Clamp(v, 0, 1); }
-        public static float Lerp(float a, float b, float t) { return a + (b - a) * Clamp01(t); }
-        public static float Sin(float f) { return (float)Math.Sin(f); }
-        public static float Cos(float f) { return (float)Math.Cos(f); }
         public static float Atan2(float y, float x) { return (float)Math.Atan2(y, x); }
         public const float PI = (float)Math.PI;
     }
@@ -157,16 +119,11 @@ namespace UnityEngine
         /// <summary>The maximum is excluded.</summary>
         public static int Range(int min, int max) { return max <= min ? min : generador.Next(min, max); }
         public static float Range(float min, float max) { return min + (float)generador.NextDouble() * (max - min); }
-        public static float value { get { return (float)generador.NextDouble(); } }
     }
 
     public static class Time
     {
         public static float deltaTime { get { return Motor.tiempoFrame; } }
-        public static float time { get { return Motor.tiempo; } }
-        public static float timeSinceLevelLoad { get { return Motor.tiempo; } }
-        public static int frameCount { get { return Motor.frame; } }
-        public static float timeScale = 1;
     }
 
     public enum KeyCode { None, Return, Escape, Space, Tab, Backspace, M, A, D, S, W, E, Q, Mouse0, Mouse1 }
@@ -185,10 +142,6 @@ namespace UnityEngine
         internal static void limpiar() { abajo.Clear(); arriba.Clear(); nuevas.Clear(); }
         public static bool GetKeyDown(KeyCode k) { return abajo.Contains(k); }
         public static bool GetKeyUp(KeyCode k) { return arriba.Contains(k); }
-        public static bool GetKey(KeyCode k) { return abajo.Contains(k); }
-        public static bool GetMouseButtonDown(int b) { return false; }
-        public static float GetAxis(string axis) { return 0; }
-        public static Vector3 mousePosition { get { return Vector3.zero; } }
     }
 
     public static class Screen
@@ -215,7 +168,6 @@ namespace UnityEngine
 
     public static class Application
     {
-        public static bool saliendo;
         public static string persistentDataPath
         {
             get
@@ -227,15 +179,11 @@ namespace UnityEngine
                 return ruta;
             }
         }
-        public static void Quit() { saliendo = true; Motor.terminado = true; }
-        internal static void reiniciar() { saliendo = false; }
-        public static void OpenURL(string url) { Debug.Log("URL: " + url); }
+        public static void Quit() { Motor.terminado = true; }
     }
 
     public class Sprite : Object { }
     public class Texture : Object { }
-    public class Texture2D : Texture { }
-    public class Material : Object { public Color color = Color.white; }
 }
 
 namespace UnityEngine
@@ -243,6 +191,5 @@ namespace UnityEngine
     /// <summary>No physics here: the host sends trigger enter and exit with SendMessage.</summary>
     public class Collider : Behaviour
     {
-        public bool isTrigger;
     }
 }

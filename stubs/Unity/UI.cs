@@ -11,7 +11,6 @@ namespace UnityEngine.Events
     public abstract class UnityEventBase
     {
         internal readonly List<Delegate> oyentes = new List<Delegate>();
-        public void RemoveAllListeners() { oyentes.Clear(); }
 
         /// <summary>A clone's listeners on cloned objects call the clones, as Unity's persistent calls do.</summary>
         internal UnityEventBase clonar(Dictionary<object, object> mapa)
@@ -72,13 +71,11 @@ namespace UnityEngine.UI
     public class Text : Graphic
     {
         public string text = string.Empty;
-        public int fontSize = 14;
     }
 
     public class Image : Graphic
     {
         public Sprite sprite;
-        public float fillAmount = 1;
     }
 
     public class RawImage : Graphic
@@ -101,12 +98,9 @@ namespace UnityEngine.UI
     public class InputField : Selectable
     {
         public class OnChangeEvent : UnityEvent<string> { }
-        public class SubmitEvent : UnityEvent<string> { }
         private string valor = string.Empty;
         public OnChangeEvent onValueChanged = new OnChangeEvent();
-        public SubmitEvent onEndEdit = new SubmitEvent();
         public Text textComponent;
-        public Graphic placeholder;
 
         public string text
         {
@@ -126,42 +120,24 @@ namespace UnityEngine.UI
 
     public class Scrollbar : Selectable
     {
-        public class ScrollEvent : UnityEvent<float> { }
         public float value;
-        public float size = 1;
-        public ScrollEvent onValueChanged = new ScrollEvent();
     }
 
     public class Slider : Selectable
     {
-        public class SliderEvent : UnityEvent<float> { }
         private float valor;
         public float minValue, maxValue = 1;
-        public SliderEvent onValueChanged = new SliderEvent();
-        public float value
-        {
-            get { return valor; }
-            set
-            {
-                float nuevo = Mathf.Clamp(value, minValue, maxValue);
-                if (nuevo == valor) return;
-                valor = nuevo;
-                onValueChanged.Invoke(nuevo);
-            }
-        }
+        public float value { get { return valor; } set { valor = Mathf.Clamp(value, minValue, maxValue); } }
     }
 
     public class ScrollRect : Behaviour
     {
         public float verticalNormalizedPosition = 1;
-        public float horizontalNormalizedPosition;
-        public RectTransform content;
     }
 
     public class LayoutElement : Behaviour
     {
-        public float minHeight, minWidth, preferredHeight, preferredWidth, flexibleHeight, flexibleWidth;
-        public bool ignoreLayout;
+        public float preferredHeight, preferredWidth, flexibleHeight, flexibleWidth;
     }
 }
 
@@ -170,26 +146,24 @@ namespace UnityEngine
     public class CanvasGroup : Behaviour
     {
         public float alpha = 1;
-        public bool interactable = true, blocksRaycasts = true;
+        public bool blocksRaycasts = true;
     }
 }
 
 namespace UnityEngine.EventSystems
 {
-    public class BaseEventData { }
-    public class PointerEventData : BaseEventData
+    public class PointerEventData
     {
         public GameObject pointerDrag;
         public GameObject pointerEnter;
         public Vector2 position;
     }
-    public interface IEventSystemHandler { }
-    public interface IPointerEnterHandler : IEventSystemHandler { void OnPointerEnter(PointerEventData eventData); }
-    public interface IPointerExitHandler : IEventSystemHandler { void OnPointerExit(PointerEventData eventData); }
-    public interface IBeginDragHandler : IEventSystemHandler { void OnBeginDrag(PointerEventData eventData); }
-    public interface IDragHandler : IEventSystemHandler { void OnDrag(PointerEventData eventData); }
-    public interface IEndDragHandler : IEventSystemHandler { void OnEndDrag(PointerEventData eventData); }
-    public interface IDropHandler : IEventSystemHandler { void OnDrop(PointerEventData eventData); }
+    public interface IPointerEnterHandler { void OnPointerEnter(PointerEventData eventData); }
+    public interface IPointerExitHandler { void OnPointerExit(PointerEventData eventData); }
+    public interface IBeginDragHandler { void OnBeginDrag(PointerEventData eventData); }
+    public interface IDragHandler { void OnDrag(PointerEventData eventData); }
+    public interface IEndDragHandler { void OnEndDrag(PointerEventData eventData); }
+    public interface IDropHandler { void OnDrop(PointerEventData eventData); }
 
     public class EventSystem : Behaviour
     {
@@ -199,7 +173,5 @@ namespace UnityEngine.EventSystems
         {
             get { if (actual == null) actual = new GameObject("EventSystem").AddComponent<EventSystem>(); return actual; }
         }
-        public GameObject currentSelectedGameObject { get { return seleccionado; } }
-        public void SetSelectedGameObject(GameObject go) { seleccionado = go; }
     }
 }
