@@ -52,6 +52,14 @@ public static partial class Escenas
         return b;
     }
 
+    /// <summary>A button whose label comes from I18n by key.</summary>
+    public static Button botonI18n(string nombre, Transform padre, UnityAction accion, string clave)
+    {
+        Button b = boton(nombre, padre, accion);
+        b.transform.Find("Text").gameObject.AddComponent<I18nText>().textKey = clave;
+        return b;
+    }
+
     public static InputField campo(string nombre, Transform padre)
     {
         GameObject go = objeto(nombre, padre);
@@ -85,9 +93,7 @@ public static partial class Escenas
         Transform canvas = objeto("Canvas", null).transform;
         SelectorModo selector = canvas.gameObject.AddComponent<SelectorModo>();
         textoI18n("Titulo", canvas, "MENU_MODOS_TITULO");
-        Button online = boton("Online", canvas, selector.seleccionarOnline);
-        online.transform.Find("Text").gameObject.AddComponent<I18nText>().textKey = "MENU_MODOS_ONLINE_TITULO";
-        Button offline = boton("Offline", canvas, selector.seleccionarOffline);
-        offline.transform.Find("Text").gameObject.AddComponent<I18nText>().textKey = "MENU_MODOS_OFFLINE_TITULO";
+        botonI18n("Online", canvas, selector.seleccionarOnline, "MENU_MODOS_ONLINE_TITULO");
+        botonI18n("Offline", canvas, selector.seleccionarOffline, "MENU_MODOS_OFFLINE_TITULO");
     }
 }

@@ -15,18 +15,12 @@ public static partial class Escenas
     /// <summary>A BotonSalir that loads escena, or escenaOffline in offline mode; no escena quits.</summary>
     public static BotonSalir salir(string nombre, Transform padre, string clave, string escena, string escenaOffline)
     {
-        GameObject go = boton(nombre, padre, null).gameObject;
-        BotonSalir b = go.AddComponent<BotonSalir>();
+        Button boton = botonI18n(nombre, padre, null, clave);
+        BotonSalir b = boton.gameObject.AddComponent<BotonSalir>();
         b.escena = escena;
         b.escenaOffline = escenaOffline;
-        go.GetComponent<Button>().onClick.AddListener(b.salir);
-        go.transform.Find("Text").gameObject.AddComponent<I18nText>().textKey = clave;
+        boton.onClick.AddListener(b.salir);
         return b;
-    }
-
-    private static void botonI18n(string nombre, Transform padre, UnityEngine.Events.UnityAction accion, string clave)
-    {
-        boton(nombre, padre, accion).transform.Find("Text").gameObject.AddComponent<I18nText>().textKey = clave;
     }
 
     private static void menuOffline()
@@ -61,9 +55,7 @@ public static partial class Escenas
         {
             go.GetComponent<InputField>().onValueChanged.AddListener(_ => nueva.chequearValido());
         }
-        Button comenzar = boton("Comenzar", canvas, nueva.comenzar);
-        comenzar.transform.Find("Text").gameObject.AddComponent<I18nText>().textKey = "MENU_NUEVA_PARTIDA_BOTON";
-        nueva.botonComenzar = comenzar.gameObject;
+        nueva.botonComenzar = botonI18n("Comenzar", canvas, nueva.comenzar, "MENU_NUEVA_PARTIDA_BOTON").gameObject;
         salir("Volver", canvas, "MENU_VOLVER_MENU", "MenuOffline", string.Empty);
     }
 
