@@ -1,3 +1,4 @@
+using System.Collections.Generic;
 using UnityEngine;
 using UnityEngine.UI;
 
@@ -97,11 +98,91 @@ public static partial class Escenas
         }
         animator.agregarEstado("Agarrar", "Agarrar", agarrar == null ? new StateMachineBehaviour[] { velocidad } : new[] { agarrar, velocidad });
         animator.agregarEstado("Destruir", "Destruir", destruir == null ? new StateMachineBehaviour[] { velocidad } : new[] { destruir, velocidad });
-        GameObject camara = objeto("Camara", go.transform);
+        GameObject camara = objeto("Camara Robot", go.transform);
         camara.AddComponent<Camera>();
         camara.AddComponent<CamaraModel>();
         camara.SetActive(false);
         return go;
+    }
+
+    /// <summary>
+    /// A tutorial as the level JSON names it: its title and, under "placas", one inactive slide per
+    /// TUTORIALES_<X>_PLACA_<n> key, each with its texts and a video that its Control button plays.
+    /// </summary>
+    private static GameObject tutorial(string nombre, Dictionary<string, string> claves)
+    {
+        string clave = "TUTORIALES_" + claveTutorial(nombre, "OBJETIVO");
+        GameObject go = prefab("Tutorial " + nombre);
+        textoI18n("Titulo", go.transform, clave + "_TITULO");
+        Transform placas = objeto("placas", go.transform).transform;
+        for (int n = 1; claves.ContainsKey(clave + "_PLACA_" + n + "_TITULO"); n++)
+        {
+            GameObject placa = objeto("Placa" + n, placas);
+            textoI18n("Titulo", placa.transform, clave + "_PLACA_" + n + "_TITULO");
+            textoI18n("Explicacion", placa.transform, clave + "_PLACA_" + n + "_EXPLICACION");
+            GameObject video = objeto("Video", placa.transform);
+            video.AddComponent<RawImage>().texture = new MovieTexture { duration = 5 };
+            video.AddComponent<AudioSource>();
+            boton("Control", video.transform, video.AddComponent<TutorialesVideo>().playTutorial);
+            placa.SetActive(false);
+        }
+        return go;
+    }
+
+    /// <summary>
+    /// The tutorial panel that TutorialesHelper fills from the level's "tutoriales", and the guides
+    /// menu that the Guias button opens: a button per tutorial, each opening that one alone.
+    /// </summary>
+    private static void tutoriales(Transform canvas, Transform helpers, GameObject botonGuias)
+    {
+        Dictionary<string, string> claves = new Dictionary<string, string>();
+        InitI18nEscenarios.es_int(claves);
+        TutorialesHelper tut = objeto("TutorialesHelper", helpers).AddComponent<TutorialesHelper>();
+        GameObject[] prefabs = new GameObject[NOMBRES_TUTORIALES.Length];
+        for (int i = 0; i < prefabs.Length; i++) prefabs[i] = tutorial(NOMBRES_TUTORIALES[i], claves);
+        tut.prefabTutorialObjetivo = prefabs[0];
+        tut.prefabTutorialCasilleroPieza = prefabs[1];
+        tut.prefabTutorialCasilleroPared = prefabs[2];
+        tut.prefabTutorialCasilleroAgua = prefabs[3];
+        tut.prefabTutorialCasilleroCofre = prefabs[4];
+        tut.prefabTutorialCasilleroTierra = prefabs[5];
+        tut.prefabTutorialRobotExplorador = prefabs[6];
+        tut.prefabTutorialRobotLaserbot = prefabs[7];
+        tut.prefabTutorialRobotDrone = prefabs[8];
+        tut.prefabTutorialRobotPerrobot = prefabs[9];
+        tut.prefabTutorialEstructuraSi = prefabs[10];
+        tut.prefabTutorialEstructuraRepetir = prefabs[11];
+        tut.prefabTutorialEstructuraMientras = prefabs[12];
+
+        GameObject panel = objeto("PanelTutoriales", canvas);
+        Transform marco = objeto("Panel Tutoriales", panel.transform).transform;
+        tut.panelTutoriales = panel;
+        tut.contenedorTutoriales = objeto("Tutoriales", marco);
+        tut.botonAnterior = botonI18n("Anterior", marco, tut.anterior, "ESCENARIOS_PANEL_TUTORIALES_BOTON_ANTERIOR").gameObject;
+        // The scripts switch this label to "finish" and back, so no I18nText writes over it.
+        tut.botonSiguiente = boton("Siguiente", marco, tut.siguiente).gameObject;
+        tut.botonSiguiente.GetComponentInChildren<Text>().text = Singleton<I18n>.Instance.getString("ESCENARIOS_PANEL_TUTORIALES_BOTON_SIGUIENTE");
+        botonI18n("Cerrar", marco, tut.cerrarPanel, "ESCENARIOS_PANEL_TUTORIALES_BOTON_CERRAR");
+        panel.SetActive(false);
+
+        GameObject guias = objeto("MenuGuias", canvas);
+        textoI18n("Titulo", guias.transform, "ESCENARIOS_GUIAS_TITULO");
+        foreach (string nombre in NOMBRES_TUTORIALES)
+        {
+            botonI18n("Guia " + nombre, guias.transform, () => { guias.SetActive(false); tut.abrirTutorial(nombre); }, "ESCENARIOS_GUIAS_" + claveTutorial(nombre, "INTRODUCCION"));
+        }
+        botonI18n("CerrarGuias", guias.transform, () => guias.SetActive(false), "ESCENARIOS_GUIAS_CERRAR");
+        guias.SetActive(false);
+        botonGuias.GetComponent<Button>().onClick.AddListener(() => guias.SetActive(true));
+    }
+
+    /// <summary>The tutorials by the names the level JSON gives them, in TutorialesHelper's order.</summary>
+    private static readonly string[] NOMBRES_TUTORIALES = { "inicial", "pieza", "pared", "agua", "cofre", "tierra", "explorador", "laserbot", "drone", "perrobot", "si", "repetir", "mientras" };
+
+    /// <summary>A tutorial's part of its i18n keys: its name in capitals, and "inicial" as given.</summary>
+    private static string claveTutorial(string nombre, string inicial)
+    {
+        return nombre == "inicial" ? inicial : nombre.ToUpper();
     }
 
     // ---- the level
@@ -157,6 +238,11 @@ public static partial class Escenas
 
         Transform sonidos = objeto("Sonidos", null).transform;
         foreach (string s in new[] { "Win", "Error", "InstruccionDrop" }) objeto(s, sonidos).AddComponent<AudioSource>();
+        GameObject musica = objeto("Musica", sonidos);
+        AudioSource fondo = musica.AddComponent<AudioSource>();
+        fondo.volume = 0.3f;
+        fondo.Play();
+        musica.AddComponent<Musica>();
 
         Transform canvas = objeto("Canvas", null).transform;
         Transform helpers = objeto("Helpers", null).transform;
@@ -214,6 +300,7 @@ public static partial class Escenas
         programa.botonBorrar = boton("Borrar", canvas, programa.limpiarPrograma).gameObject;
         programa.botonCambiarRobot = boton("CambiarRobot", canvas, seleccion.abrirPanelDeEleccionDeRobot).gameObject;
         programa.botonTutoriales = boton("Guias", canvas, null).gameObject;
+        tutoriales(canvas, helpers, programa.botonTutoriales);
         programa.botonSalir = boton("Salir", canvas, escenario.salir).gameObject;
         boton("Camara", canvas, camara.cambiarCamara);
 
@@ -231,7 +318,8 @@ public static partial class Escenas
         GameObject panelInsignia = objeto("Insignia", canvas);
         Transform pi = objeto("Panel", panelInsignia.transform).transform;
         Transform badgeInsignia = objeto("Badge", pi).transform;
-        textoI18n("Nombre Insignia", pi, "ESCENARIOS_PANEL_INSIGNIA_SIN_INSIGNIA");
+        // FeedbackHelper writes the earned badge's name here, so no I18nText writes over it.
+        texto("Nombre Insignia", pi, Singleton<I18n>.Instance.getString("ESCENARIOS_PANEL_INSIGNIA_SIN_INSIGNIA"));
         boton("Cerrar", pi, () => panelInsignia.SetActive(false));
         for (int i = 0; i <= 5; i++)
         {

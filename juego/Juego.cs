@@ -29,6 +29,8 @@ public class Juego
         Motor.escenaCargada = nombre => salida.WriteLine("[escena " + nombre + "]");
         Motor.sinConstructor = nombre => salida.WriteLine("(la escena " + nombre + " no tiene constructor: queda vacía)");
         Escenas.registrar();
+        // The texts are loaded before any scene is built, so a builder can read them.
+        _ = Singleton<I18n>.Instance;
         if (escena != null)
         {
             Singleton<LocalSave>.Instance.saveToData(new DataOffline());

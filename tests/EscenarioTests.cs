@@ -14,7 +14,7 @@ public class EscenarioTests
         string tiles = string.Join(",", casilleros.Select(c => c.Split(' ')).Select(c => "{\"tipo\":\"" + c[0] + "\",\"x\":" + c[1] + ",\"y\":" + c[2] + "}"));
         Singleton<EscenariosSingleton>.Instance.jsonEscenarioSeleccionado = JSON.Parse("{\"id\":" + id + ",\"esEscenarioCustom\":" + (custom ? "true" : "false")
             + ",\"cantidadOptimaInstruccionesEjecutadas\":{\"explorador\":3,\"laserbot\":3,\"drone\":3,\"perrobot\":3},\"cantidadOptimaInstruccionesEscritas\":{\"explorador\":3,\"laserbot\":3,\"drone\":3,\"perrobot\":3}"
-            + ",\"casilleros\":[" + tiles + "],\"robotsDisponibles\":[" + robots + "],\"estructurasDisponibles\":[\"si\",\"mientras\",\"repetir\"]}");
+            + ",\"casilleros\":[" + tiles + "],\"tutoriales\":[],\"robotsDisponibles\":[" + robots + "],\"estructurasDisponibles\":[\"si\",\"mientras\",\"repetir\"]}");
         Singleton<EscenariosSingleton>.Instance.escenaVolver = "MenuSeleccionEscenario";
         s.abrir("Escenario");
         return s;
@@ -127,7 +127,7 @@ public class EscenarioTests
     public void EjecutarElProgramaDelPrimerNivelYGanarLaInsignia()
     {
         using Sesion s = new Sesion("MenuSeleccionEscenario");
-        s.jugar("clic Escenario 1", "clic Explorador", "clic Seleccionar");
+        s.jugar("clic Escenario 1", "clic Cerrar", "clic Explorador", "clic Seleccionar");
         s.jugar("arrastrar Avanzar", "arrastrar Avanzar", "arrastrar Derecha", "arrastrar Avanzar", "arrastrar Avanzar", "arrastrar Agarrar", "arrastrar Terminar");
         s.jugar("clic Ejecutar", "esperar 1.5");
         Assert.Contains("Parar", s.jugar("ver Canvas"));
@@ -148,6 +148,28 @@ public class EscenarioTests
 
         Assert.Equal(new Vector3(1, 0, 1), GameObject.Find("Explorador(Clone)").transform.position);
         Assert.DoesNotContain("(deshabilitado)", s.jugar("ver Canvas"));
+        Assert.Contains("[escena MenuSeleccionEscenario]", s.jugar("clic Continuar"));
+    }
+
+    [Fact]
+    public void ElPanelDeInsigniaLaCamaraYSalirDelNivel()
+    {
+        using Sesion s = new Sesion("MenuSeleccionEscenario");
+        s.jugar("clic Escenario 1", "clic Cerrar", "clic BotonInsignia");
+        Assert.Contains("Nombre Insignia: Aun no has conseguido una insignia.", s.jugar("ver Insignia"));
+        s.jugar("clic Cerrar", "clic Explorador", "clic Seleccionar", "clic Camara");
+        Assert.Null(GameObject.Find("Camara Principal"));
+        Assert.NotNull(GameObject.Find("Camara Robot"));
+        s.jugar("clic Camara");
+        Assert.NotNull(GameObject.Find("Camara Principal"));
+        Assert.Null(GameObject.Find("Camara Robot"));
+        Assert.Contains("[escena MenuSeleccionEscenario]", s.jugar("clic Salir"));
+
+        Singleton<DataSingleton>.Instance.progresoEscenarios["scenario1d"] = 3;
+        s.jugar("clic Escenario 1", "clic BotonInsignia");
+        string insignia = s.jugar("ver Insignia");
+        Assert.Contains("Badge\n      3\n", insignia);
+        Assert.Contains("Nombre Insignia: Insignia de programador avanzado", insignia);
     }
 
     [Fact]
@@ -161,7 +183,9 @@ public class EscenarioTests
         Assert.True(GameObject.Find("LuzAmarilla").activeSelf);
         Assert.Contains("Badge\n      0\n      2\n", s.jugar("ver Feedback"));
 
-        s.jugar("clic Reintentar", "clic Borrar");
+        s.jugar("clic Reintentar");
+        Assert.Null(GameObject.Find("Reintentar"));
+        s.jugar("clic Borrar");
         consola = correr(s, "Agarrar", "Avanzar", "Terminar");
         Assert.Contains("No hay pieza en ese casillero. {rojo}", consola);
         Assert.DoesNotContain("Fin del programa", consola);

@@ -272,6 +272,7 @@ namespace UnityEngine
     public class RectTransform : Transform
     {
         public Vector2 offsetMin, offsetMax;
+        public Rect rect;
     }
 
     [AttributeUsage(AttributeTargets.Field)]

@@ -8,7 +8,7 @@ using System.Text.Json;
 
 namespace SimpleJSON
 {
-    public class JSONNode : IEnumerable
+    public class JSONNode : IEnumerable<JSONNode>
     {
         protected string valor = string.Empty;
         internal bool esTexto;
@@ -24,7 +24,9 @@ namespace SimpleJSON
         public JSONArray AsArray { get { return this as JSONArray; } }
         public JSONClass AsObject { get { return this as JSONClass; } }
 
-        public virtual IEnumerator GetEnumerator() { yield break; }
+        // Typed, so that a loop may take each node as a string too.
+        public virtual IEnumerator<JSONNode> GetEnumerator() { yield break; }
+        IEnumerator IEnumerable.GetEnumerator() { return GetEnumerator(); }
 
         public static implicit operator string(JSONNode n) { return ReferenceEquals(n, null) ? null : n.Value; }
         public static implicit operator JSONNode(string s) { return new JSONNode { valor = s, esTexto = true }; }
@@ -65,7 +67,7 @@ namespace SimpleJSON
     /// <summary>A key that is not there: empty, 0 and false, and equal to null.</summary>
     public class JSONFaltante : JSONNode { }
 
-    public class JSONArray : JSONNode, IEnumerable<JSONNode>
+    public class JSONArray : JSONNode
     {
         private readonly List<JSONNode> nodos = new List<JSONNode>();
         public override JSONNode this[int index]
@@ -75,12 +77,11 @@ namespace SimpleJSON
         }
         public override int Count { get { return nodos.Count; } }
         public void Add(JSONNode n) { nodos.Add(n); }
-        public override IEnumerator GetEnumerator() { return nodos.GetEnumerator(); }
-        IEnumerator<JSONNode> IEnumerable<JSONNode>.GetEnumerator() { return nodos.GetEnumerator(); }
+        public override IEnumerator<JSONNode> GetEnumerator() { return nodos.GetEnumerator(); }
         public override string ToString() { return "[" + string.Join(",", nodos.Select(n => n.ToString())) + "]"; }
     }
 
-    public class JSONClass : JSONNode, IEnumerable<JSONNode>
+    public class JSONClass : JSONNode
     {
         private readonly Dictionary<string, JSONNode> campos = new Dictionary<string, JSONNode>();
         public override JSONNode this[string key]
@@ -90,8 +91,7 @@ namespace SimpleJSON
         }
         public override int Count { get { return campos.Count; } }
         public void Add(string key, JSONNode n) { campos[key] = n; }
-        public override IEnumerator GetEnumerator() { return campos.Values.GetEnumerator(); }
-        IEnumerator<JSONNode> IEnumerable<JSONNode>.GetEnumerator() { return campos.Values.GetEnumerator(); }
+        public override IEnumerator<JSONNode> GetEnumerator() { return campos.Values.GetEnumerator(); }
         public override string ToString()
         {
             return "{" + string.Join(",", campos.Select(p => JsonSerializer.Serialize(p.Key) + ":" + p.Value.ToString())) + "}";

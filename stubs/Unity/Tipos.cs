@@ -15,6 +15,12 @@ namespace UnityEngine
         public override string ToString() { return "(" + x + ", " + y + ")"; }
     }
 
+    /// <summary>No layout here: a rect keeps the size it is given.</summary>
+    public struct Rect
+    {
+        public float height;
+    }
+
     public struct Vector3
     {
         public float x, y, z;
