@@ -1,12 +1,14 @@
 using UnityEngine;
 using UnityEngine.UI;
 
-/// <summary>The offline profiles and the main menu.</summary>
+/// <summary>The offline profiles, logging in, and the main menus.</summary>
 public static partial class Escenas
 {
     private static void registrarMenu()
     {
         Motor.registrarEscena("MenuOffline", menuOffline);
+        Motor.registrarEscena("Login", login);
+        Motor.registrarEscena("Menu", menu);
         Motor.registrarEscena("SobreAC", sobreAC);
         Motor.registrarEscena("NuevaPartidaOffline", nuevaPartidaOffline);
         Motor.registrarEscena("CargarPartidaOffline", cargarPartidaOffline);
@@ -23,7 +25,45 @@ public static partial class Escenas
         return b;
     }
 
-    private static void menuOffline()
+    /// <summary>
+    /// The connectivity icons: Conectividad shows the green or the red one as the server answers
+    /// its ping; each icon shows its description while the pointer is on it.
+    /// </summary>
+    private static void conectividad(Transform padre)
+    {
+        Conectividad conectividad = objeto("Conectividad", padre).AddComponent<Conectividad>();
+        conectividad.iconoVerde = icono("IconoVerde", conectividad.transform, "MENU_CONECTIVIDAD_OK");
+        conectividad.iconoRojo = icono("IconoRojo", conectividad.transform, "MENU_CONECTIVIDAD_PERDIDA");
+    }
+
+    private static GameObject icono(string nombre, Transform padre, string clave)
+    {
+        GameObject go = objeto(nombre, padre);
+        go.AddComponent<Image>();
+        GameObject descripcion = textoI18n("Descripcion", go.transform, clave).gameObject;
+        descripcion.SetActive(false);
+        go.AddComponent<ConectividadIcono>().descripcion = descripcion;
+        go.SetActive(false);
+        return go;
+    }
+
+    private static void login()
+    {
+        Transform canvas = objeto("Canvas", null).transform;
+        LoginController login = canvas.gameObject.AddComponent<LoginController>();
+        textoI18n("Titulo", canvas, "MENU_LOGIN_TITULO");
+        login.usernameInput = campo("Email", canvas).gameObject;
+        login.contraseñaInput = campo("Contrasena", canvas).gameObject;
+        login.botonLogin = botonI18n("Entrar", canvas, login.enviarLogin, "MENU_LOGIN_BOTON").gameObject;
+        login.panelError = objeto("PanelError", canvas);
+        login.panelError.AddComponent<Animator>();
+        texto("Text", login.panelError.transform, string.Empty);
+        salir("Volver", canvas, "MENU_VOLVER_MENU", "SeleccionModo", string.Empty);
+        conectividad(canvas);
+    }
+
+    /// <summary>The main menu's buttons that both modes have.</summary>
+    private static MenuPrincipal menuPrincipal()
     {
         Transform canvas = objeto("Canvas", null).transform;
         MenuPrincipal menu = canvas.gameObject.AddComponent<MenuPrincipal>();
@@ -31,6 +71,20 @@ public static partial class Escenas
         botonI18n("ModoHistoria", canvas, menu.modoHistoria, "MENU_INICIAL_MODO_HISTORIA");
         botonI18n("EscenariosPersonalizados", canvas, menu.escenariosPersonalizados, "MENU_INICIAL_ESCENARIOS_PERSONALIZADOS");
         botonI18n("SobreAC", canvas, menu.sobreAstroCodigo, "MENU_INICIAL_SOBRE_ASTROCODIGO");
+        return menu;
+    }
+
+    private static void menu()
+    {
+        MenuPrincipal menu = menuPrincipal();
+        salir("Salir", menu.transform, "MENU_VOLVER_LOGIN", "Login", string.Empty);
+        conectividad(menu.transform);
+    }
+
+    private static void menuOffline()
+    {
+        MenuPrincipal menu = menuPrincipal();
+        Transform canvas = menu.transform;
         botonI18n("NuevaPartida", canvas, menu.nuevaPartidaOffline, "MENU_INICIAL_NUEVA_PARTIDA");
         botonI18n("CargarPartida", canvas, menu.cargarPartidaOffline, "MENU_INICIAL_CARGAR_PARTIDA");
         salir("Salir", canvas, "MENU_VOLVER_SALIR", string.Empty, string.Empty);
@@ -41,6 +95,7 @@ public static partial class Escenas
         Transform canvas = objeto("Canvas", null).transform;
         textoI18n("Texto", canvas, "MENU_SOBRE_ASTROCODIGO");
         salir("Volver", canvas, "MENU_VOLVER_MENU", "Menu", "MenuOffline");
+        conectividad(canvas);
     }
 
     private static void nuevaPartidaOffline()

@@ -1,5 +1,7 @@
 using System;
 using System.IO;
+using System.Net;
+using System.Net.Sockets;
 using Xunit;
 
 [assembly: CollectionBehavior(DisableTestParallelization = true)]
@@ -15,10 +17,12 @@ public class Sesion : IDisposable
     public readonly Juego juego;
     private int leido;
 
-    public Sesion(string escena = null)
+    /// <summary>The game reaches the server stand-in when one is given, else a port where no one listens.</summary>
+    public Sesion(string escena = null, ServidorDePrueba servidor = null)
     {
         Directory.CreateDirectory(carpeta);
         Environment.SetEnvironmentVariable("PERSISTENT_DATA_PATH", carpeta);
+        Environment.SetEnvironmentVariable("GAME_SERVER_URL", "http://127.0.0.1:" + (servidor?.puerto ?? ServidorDePrueba.puertoLibre()) + "/api/");
         juego = new Juego(salida);
         juego.iniciar(escena);
     }
@@ -43,5 +47,31 @@ public class Sesion : IDisposable
     public void Dispose()
     {
         Directory.Delete(carpeta, true);
+    }
+}
+
+/// <summary>The server stand-in, in-process on a free loopback port, with the data it ships with.</summary>
+public class ServidorDePrueba : IDisposable
+{
+    public readonly int puerto = puertoLibre();
+    private readonly Servidor servidor;
+
+    public ServidorDePrueba()
+    {
+        servidor = new Servidor(puerto, Path.Combine(AppContext.BaseDirectory, "datos.json"));
+    }
+
+    public static int puertoLibre()
+    {
+        TcpListener l = new TcpListener(IPAddress.Loopback, 0);
+        l.Start();
+        int puerto = ((IPEndPoint)l.LocalEndpoint).Port;
+        l.Stop();
+        return puerto;
+    }
+
+    public void Dispose()
+    {
+        servidor.detener();
     }
 }
