@@ -1,7 +1,7 @@
 using UnityEngine;
 using UnityEngine.UI;
 
-/// <summary>The offline profiles, logging in, and the main menus.</summary>
+/// <summary>The offline profiles, logging in, the main menus and the custom scenarios' lists.</summary>
 public static partial class Escenas
 {
     private static void registrarMenu()
@@ -9,6 +9,8 @@ public static partial class Escenas
         Motor.registrarEscena("MenuOffline", menuOffline);
         Motor.registrarEscena("Login", login);
         Motor.registrarEscena("Menu", menu);
+        Motor.registrarEscena("EscenariosPersonalizados", escenariosPersonalizados);
+        Motor.registrarEscena("EscenariosPersonalizadosOffline", escenariosPersonalizadosOffline);
         Motor.registrarEscena("SobreAC", sobreAC);
         Motor.registrarEscena("NuevaPartidaOffline", nuevaPartidaOffline);
         Motor.registrarEscena("CargarPartidaOffline", cargarPartidaOffline);
@@ -132,5 +134,56 @@ public static partial class Escenas
         cargar.scrollbar = objeto("Scrollbar", canvas);
         cargar.scrollbar.AddComponent<Scrollbar>();
         salir("Volver", canvas, "MENU_VOLVER_MENU", "MenuOffline", string.Empty);
+    }
+
+    /// <summary>
+    /// A list of custom scenarios under that helper: its item prefab (Nombre, Insignia/1-5, a button
+    /// that opens the scenario and comes back to escenaVolver), the search field that filters on
+    /// each change, the scrollbar, the loading mark, the notifications and the way back to the menu.
+    /// The online and offline helpers name these fields alike, so they are filled by name, as the
+    /// inspector does.
+    /// </summary>
+    private static void listaPersonalizados(MonoBehaviour helper, UnityEngine.Events.UnityAction filtrar, string escenaVolver)
+    {
+        Transform canvas = helper.transform;
+        GameObject item = objeto("Escenario", Motor.raizPrefabs);
+        item.AddComponent<Image>();
+        texto("Nombre", item.transform, string.Empty);
+        Transform insignia = objeto("Insignia", item.transform).transform;
+        for (int i = 1; i <= 5; i++) objeto(i.ToString(), insignia).AddComponent<Image>().gameObject.SetActive(false);
+        EscenarioListado escenario = item.AddComponent<EscenarioListado>();
+        escenario.escenaVolver = escenaVolver;
+        item.AddComponent<Button>().onClick.AddListener(escenario.seleccionarEscenario);
+
+        textoI18n("Titulo", canvas, "MENU_PERSONALIZADOS_RESULTADOS_TITULO");
+        textoI18n("TituloBuscar", canvas, "MENU_PERSONALIZADOS_BUSCADOR_TITULO");
+        InputField buscar = campo("Buscar", canvas);
+        buscar.onValueChanged.AddListener(_ => filtrar());
+        GameObject scrollbar = objeto("Scrollbar", canvas);
+        scrollbar.AddComponent<Scrollbar>();
+        GameObject avisos = objeto("Notificaciones", canvas);
+        avisos.AddComponent<Text>();
+        avisos.AddComponent<Notificaciones>();
+        avisos.SetActive(false);
+        foreach ((string campo, GameObject valor) in new[] { ("prefabItemListado", item), ("listado", objeto("Listado", canvas)), ("input", buscar.gameObject),
+            ("scrollbar", scrollbar), ("cargando", textoI18n("Cargando", canvas, "MENU_CARGANDO").gameObject), ("notificaciones", avisos) })
+        {
+            helper.GetType().GetField(campo).SetValue(helper, valor);
+        }
+        salir("Volver", canvas, "MENU_VOLVER_MENU", "Menu", "MenuOffline");
+    }
+
+    private static void escenariosPersonalizados()
+    {
+        EscenariosPersonalizadosHelper helper = objeto("Canvas", null).AddComponent<EscenariosPersonalizadosHelper>();
+        listaPersonalizados(helper, helper.filtrar, "EscenariosPersonalizados");
+    }
+
+    private static void escenariosPersonalizadosOffline()
+    {
+        EscenariosPersonalizadosOfflineHelper helper = objeto("Canvas", null).AddComponent<EscenariosPersonalizadosOfflineHelper>();
+        listaPersonalizados(helper, helper.filtrar, "EscenariosPersonalizadosOffline");
+        textoI18n("Nota", helper.transform, "MENU_PERSONALIZADOS_NOTA_OFFLINE");
+        helper.directorioEscenarios = texto("Directorio", helper.transform, string.Empty).gameObject;
     }
 }

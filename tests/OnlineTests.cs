@@ -4,7 +4,7 @@ using Xunit;
 
 public class OnlineTests
 {
-    private static void entrar(Sesion s, string email, string contrasena)
+    public static void entrar(Sesion s, string email, string contrasena)
     {
         s.jugar("clic Online", "escribir Email " + email, "escribir Contrasena " + contrasena, "clic Entrar");
     }

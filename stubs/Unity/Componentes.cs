@@ -171,3 +171,9 @@ namespace UnityEngine.Profiling
         public static int maxNumberOfSamplesPerFrame;
     }
 }
+
+namespace UnityEngine.Networking
+{
+    /// <summary>The scripts only name this namespace (EscenarioListado); it holds nothing they call.</summary>
+    internal static class Vacio { }
+}

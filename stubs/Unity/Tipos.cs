@@ -112,7 +112,7 @@ namespace UnityEngine
     {
         public static int FloorToInt(float f) { return (int)Math.Floor(f); }
         public static float Max(float a, float b) { return Math.Max(a, b); }
-        public static int Max(int a, int b) { return Math.Max(a, b); }
+        public static int Max(params int[] values) { return System.Linq.Enumerable.Max(values); }
         public static float Clamp(float v, float min, float max) { return Math.Max(min, Math.Min(max, v)); }
         public static float Atan2(float y, float x) { return (float)Math.Atan2(y, x); }
         public const float PI = (float)Math.PI;
