@@ -1,4 +1,4 @@
-using System.Linq;
+using System.Collections.Generic;
 using UnityEngine;
 using UnityEngine.EventSystems;
 using UnityEngine.UI;
@@ -10,6 +10,7 @@ public static class Entrada
 {
     private const float ALTO_BLOQUE = 10f;
     private static GameObject apuntado;
+    private static readonly List<GameObject> dentro = new List<GameObject>();
 
     /// <summary>Moves the pointer off the previous object and onto this one.</summary>
     public static void apuntar(GameObject go)
@@ -23,12 +24,36 @@ public static class Entrada
         foreach (IPointerEnterHandler h in go.GetComponents<IPointerEnterHandler>()) h.OnPointerEnter(datos);
     }
 
-    /// <summary>The player's collider walks into or out of that trigger.</summary>
-    public static void trigger(GameObject go, string metodo)
+    /// <summary>
+    /// The player walks into that trigger and stands where it is; as the engine's physics does, the
+    /// trigger and the player both hear of it, each with the other's collider.
+    /// </summary>
+    public static void entrar(GameObject go)
     {
         GameObject jugador = GameObject.FindWithTag("fps");
-        Collider col = jugador == null ? null : jugador.GetComponentsInChildren<Collider>().FirstOrDefault();
-        go.SendMessage(metodo, col);
+        if (jugador != null) jugador.transform.position = go.transform.position;
+        avisar(go, jugador, "OnTriggerEnter");
+        dentro.Add(go);
+    }
+
+    public static void salir(GameObject go)
+    {
+        dentro.Remove(go);
+        avisar(go, GameObject.FindWithTag("fps"), "OnTriggerExit");
+    }
+
+    /// <summary>Each frame, the triggers the player is inside, and the player, hear OnTriggerStay.</summary>
+    public static void permanecer()
+    {
+        dentro.RemoveAll(go => go == null);
+        GameObject jugador = GameObject.FindWithTag("fps");
+        foreach (GameObject go in dentro.ToArray()) avisar(go, jugador, "OnTriggerStay");
+    }
+
+    private static void avisar(GameObject go, GameObject jugador, string metodo)
+    {
+        go.SendMessage(metodo, jugador == null ? null : jugador.GetComponent<Collider>());
+        if (jugador != null) jugador.SendMessage(metodo, go.GetComponent<Collider>());
     }
 
     /// <summary>

@@ -15,6 +15,7 @@ public static partial class Escenas
         Motor.registrarEscena("SeleccionModo", seleccionModo);
         registrarMenu();
         registrarEscenario();
+        registrarPlanetas();
     }
 
     // ---- pieces

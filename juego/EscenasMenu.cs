@@ -58,7 +58,7 @@ public static partial class Escenas
         login.contraseñaInput = campo("Contrasena", canvas).gameObject;
         login.botonLogin = botonI18n("Entrar", canvas, login.enviarLogin, "MENU_LOGIN_BOTON").gameObject;
         login.panelError = objeto("PanelError", canvas);
-        login.panelError.AddComponent<Animator>();
+        animado(login.panelError, "mostrar", "ocultar");
         texto("Text", login.panelError.transform, string.Empty);
         salir("Volver", canvas, "MENU_VOLVER_MENU", "SeleccionModo", string.Empty);
         conectividad(canvas);

@@ -50,6 +50,7 @@ public class Juego
     {
         for (int i = 0; i < frames && !Motor.terminado; i++)
         {
+            Entrada.permanecer();
             Motor.correrFrame();
         }
     }
@@ -71,8 +72,8 @@ public class Juego
                 case "tecla": Input.presionar((KeyCode)Enum.Parse(typeof(KeyCode), resto, true)); break;
                 case "arrastrar": Entrada.arrastrar(this, resto); break;
                 case "apuntar": Entrada.apuntar(buscar(resto)); break;
-                case "entrar": Entrada.trigger(buscar(resto), "OnTriggerEnter"); break;
-                case "salir": Entrada.trigger(buscar(resto), "OnTriggerExit"); break;
+                case "entrar": Entrada.entrar(buscar(resto)); break;
+                case "salir": Entrada.salir(buscar(resto)); break;
                 case "esperar":
                     correr((int)Math.Ceiling(float.Parse(resto, System.Globalization.CultureInfo.InvariantCulture) / Motor.tiempoFrame));
                     break;

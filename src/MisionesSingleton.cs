@@ -16,5 +16,16 @@ public class MisionesSingleton : Singleton<MisionesSingleton>
     /// </summary>
     public Dictionary<int, Mision> misiones = new Dictionary<int, Mision>();
 
+    /// <summary>
+    /// A mission's state, as progresoMisiones keeps it under "quest" + its number.
+    /// </summary>
+    public enum ProgresoMision
+    {
+        NO_TOMADA = 0,
+        TOMADA_SIN_OBJETIVOS = 1,
+        TOMADA_CON_OBJETIVOS = 2,
+        TERMINADA = 3
+    }
+
     protected MisionesSingleton () {}
 }

@@ -28,22 +28,22 @@ public class NpcMision : MonoBehaviour {
         // sign.
         switch(Singleton<DataSingleton>.Instance.progresoMisiones["quest" + idMision])
         {
-            case (int)Singleton<MisionesSingleton>.ProgresoMision.NO_TOMADA:
+            case (int)MisionesSingleton.ProgresoMision.NO_TOMADA:
                 dialogos.GetComponent<Dialogos>().iniciarDialogos(mision.dialogosMisionNoTomada,
                     () => {
                         // Progress is saved only after the intro dialogue has been read to the
                         // end.
-                        actualizarProgreso((int)Singleton<MisionesSingleton>.ProgresoMision.TOMADA_SIN_OBJETIVOS);
+                        actualizarProgreso((int)MisionesSingleton.ProgresoMision.TOMADA_SIN_OBJETIVOS);
 						GetComponent<Animator>().SetTrigger("Idle");
                     });
                 break;
-			case (int)Singleton<MisionesSingleton>.ProgresoMision.TOMADA_SIN_OBJETIVOS:
+			case (int)MisionesSingleton.ProgresoMision.TOMADA_SIN_OBJETIVOS:
                 dialogos.GetComponent<Dialogos>().iniciarDialogos(mision.dialogosMisionTomadaSinObjetivo,
                     () => {
 						GetComponent<Animator>().SetTrigger("Idle");
 					});
                 break;
-            case (int)Singleton<MisionesSingleton>.ProgresoMision.TOMADA_CON_OBJETIVOS:
+            case (int)MisionesSingleton.ProgresoMision.TOMADA_CON_OBJETIVOS:
                 // The delegate is kept in a field so Preguntas can call back procesarRespuesta
                 // once the quiz ends.
                 pmd = new PreguntaMisionDelegate(procesarRespuesta);
@@ -52,7 +52,7 @@ public class NpcMision : MonoBehaviour {
                         preguntas.GetComponent<Preguntas>().iniciarPreguntas(mision.preguntas, pmd);
                     });
                 break;
-            case (int)Singleton<MisionesSingleton>.ProgresoMision.TERMINADA:
+            case (int)MisionesSingleton.ProgresoMision.TERMINADA:
                 dialogos.GetComponent<Dialogos>().iniciarDialogos(mision.dialogosMisionFinalizada, 
                     () => {
 						GetComponent<Animator>().SetTrigger("Idle");
@@ -65,7 +65,7 @@ public class NpcMision : MonoBehaviour {
         if(resultadoPreguntas){
             dialogos.GetComponent<Dialogos>().iniciarDialogos(mision.dialogosPostPreguntasExitosas,
                 () => {
-                    actualizarProgreso((int)Singleton<MisionesSingleton>.ProgresoMision.TERMINADA);
+                    actualizarProgreso((int)MisionesSingleton.ProgresoMision.TERMINADA);
 					GetComponent<Animator>().SetTrigger("Idle");
 				});
         } else {

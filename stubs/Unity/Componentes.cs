@@ -177,3 +177,26 @@ namespace UnityEngine.Networking
     /// <summary>The scripts only name this namespace (EscenarioListado); it holds nothing they call.</summary>
     internal static class Vacio { }
 }
+
+namespace UnityStandardAssets.Characters.FirstPerson
+{
+    /// <summary>Stand-in for the first-person controller: only the cursor lock the scripts set is kept.</summary>
+    public class FirstPersonController : UnityEngine.MonoBehaviour
+    {
+        public MouseLook m_MouseLook = new MouseLook();
+    }
+
+    public class MouseLook
+    {
+        public bool m_cursorIsLocked = true;
+    }
+}
+
+namespace DigitalRuby.RainMaker
+{
+    /// <summary>Stand-in for the rain: the intensity is kept as data.</summary>
+    public class RainScript : UnityEngine.MonoBehaviour
+    {
+        public float RainIntensity;
+    }
+}

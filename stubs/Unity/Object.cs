@@ -279,4 +279,6 @@ namespace UnityEngine
     public class SerializeField : Attribute { }
     [AttributeUsage(AttributeTargets.Field)]
     public class HideInInspector : Attribute { }
+    [AttributeUsage(AttributeTargets.Field)]
+    public class TextAreaAttribute : Attribute { public TextAreaAttribute(int minLines, int maxLines) { } }
 }
