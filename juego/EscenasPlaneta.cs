@@ -44,11 +44,11 @@ public static partial class Escenas
         return go;
     }
 
-    /// <summary>A panel as the scripts look it up: a hidden "Panel" holding Contenido/Texto.</summary>
-    private static Transform panel(string nombre, Transform padre)
+    /// <summary>A panel as the scripts look it up: a hidden "Panel" holding Contenido/Texto (or that text's name).</summary>
+    private static Transform panel(string nombre, Transform padre, string textoContenido = "Texto")
     {
         Transform p = objeto("Panel", objeto(nombre, padre).transform).transform;
-        texto("Texto", objeto("Contenido", p).transform, string.Empty);
+        texto(textoContenido, objeto("Contenido", p).transform, string.Empty);
         p.gameObject.SetActive(false);
         return p;
     }
@@ -100,6 +100,21 @@ public static partial class Escenas
         botonI18n("Leido", po, objetivos.leido, "PLANETAS_PANEL_OBJETIVOS_LEIDO");
 
         GameObject infoCuadros = panel("InfoCuadros", canvas).parent.gameObject;
+
+        Transform pp = panel("Preguntas", canvas, "Pregunta");
+        Preguntas preguntas = pp.parent.gameObject.AddComponent<Preguntas>();
+        preguntas.FPS = jugador;
+        preguntas.acciones = personaje.acciones;
+        preguntas.menu = menu.gameObject;
+        Transform respuestas = objeto("Botones", pp).transform;
+        for (int i = 1; i <= 4; i++)
+        {
+            int respuesta = i;
+            boton("Respuesta" + i, respuestas, () => preguntas.responder(respuesta));
+        }
+        GameObject fundido = objeto("Fundido", canvas);
+        objeto("Negro", fundido.transform).AddComponent<Image>().color = new Color(0, 0, 0);
+        animado(fundido, "fade", "nada");
 
         Teclas teclas = objeto("Teclas", canvas).AddComponent<Teclas>();
         teclas.fpc = jugador;
@@ -171,6 +186,51 @@ public static partial class Escenas
         }
         if (id == 2) ascensorYPared(mundo);
         if (id == 3) castillo(mundo, jugador, infoCuadros);
+
+        // The missions: planets 1 and 2 a character and a monolith each, planet 3 the pirates and
+        // the drone's book.
+        foreach (int mision in MISIONES_PLANETA[id - 1])
+        {
+            if (mision == 5)
+            {
+                PiratasMision piratas = personajeMision("Piratas", mundo, "piratasMision", new Vector3(-30, 0, 0)).AddComponent<PiratasMision>();
+                piratas.idMision = mision;
+                piratas.dialogos = dialogos.gameObject;
+                piratas.preguntas = preguntas.gameObject;
+                piratas.notificacionesHelper = notificaciones.gameObject;
+                piratas.fade = fundido;
+                piratas.FPS = jugador;
+                GameObject libro = trigger("DroneLibro", mundo, "droneLibro", new Vector3(-40, 0, 0));
+                libro.AddComponent<Animator>().agregarEstado("agarrar", "agarrar");
+                DroneLibro drone = libro.AddComponent<DroneLibro>();
+                drone.textoMision = "PLANETAS_MONOLITOS_MISION_" + mision;
+                drone.idMision = mision;
+                drone.objetivos = objetivos.gameObject;
+                drone.notificacionesHelper = notificaciones.gameObject;
+                continue;
+            }
+            NpcMision npc = personajeMision("NpcMision" + mision, mundo, "npcMision", new Vector3(-30, 0, 10 * mision)).AddComponent<NpcMision>();
+            npc.idMision = mision;
+            npc.dialogos = dialogos.gameObject;
+            npc.preguntas = preguntas.gameObject;
+            npc.notificacionesHelper = notificaciones.gameObject;
+            ObjetivoMision monolito = trigger("Monolito" + mision, mundo, "objetivoMision", new Vector3(-40, 0, 10 * mision)).AddComponent<ObjetivoMision>();
+            monolito.textoMision = "PLANETAS_MONOLITOS_MISION_" + mision;
+            monolito.idMision = mision;
+            monolito.objetivos = objetivos.gameObject;
+            monolito.notificacionesHelper = notificaciones.gameObject;
+        }
+    }
+
+    /// <summary>A mission's character: the sign over it and its animator, talking or idle.</summary>
+    private static GameObject personajeMision(string nombre, Transform mundo, string tag, Vector3 lugar)
+    {
+        GameObject go = trigger(nombre, mundo, tag, lugar);
+        objeto("Signo", go.transform);
+        Animator animator = go.AddComponent<Animator>();
+        animator.agregarEstado("Idle", "Idle");
+        animator.agregarEstado("Hablar", "Hablar");
+        return go;
     }
 
     /// <summary>

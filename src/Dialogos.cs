@@ -64,14 +64,12 @@ public class Dialogos : MonoBehaviour {
 
 	public void anterior(){
 		dialogoActual--;
-		// On reaching the first line only the back button is hidden; the text is not refreshed in
-		// this branch.
+		// On reaching the first line the back button is hidden too.
 		if (dialogoActual == 0){
 			botonAnterior.SetActive(false);
-		} else {
-			mensaje.text = dialogos[dialogoActual].mensaje;
-			botonSiguiente.transform.Find("Text").GetComponent<Text>().text = dialogos[dialogoActual].respuesta;
 		}
+		mensaje.text = dialogos[dialogoActual].mensaje;
+		botonSiguiente.transform.Find("Text").GetComponent<Text>().text = dialogos[dialogoActual].respuesta;
 		
 	}
 }
