@@ -1,4 +1,5 @@
 using System.Collections.Generic;
+using System.Linq;
 using UnityEngine;
 using UnityEngine.EventSystems;
 using UnityEngine.UI;
@@ -9,6 +10,8 @@ using UnityEngine.UI;
 public static class Entrada
 {
     private const float ALTO_BLOQUE = 10f;
+    private const float VELOCIDAD_CUERPOS = 40f;
+    private const float ALCANCE_CUERPOS = 1.5f;
     private static GameObject apuntado;
     private static readonly List<GameObject> dentro = new List<GameObject>();
 
@@ -48,6 +51,33 @@ public static class Entrada
         dentro.RemoveAll(go => go == null);
         GameObject jugador = GameObject.FindWithTag("fps");
         foreach (GameObject go in dentro.ToArray()) avisar(go, jugador, "OnTriggerStay");
+    }
+
+    /// <summary>
+    /// What physics does for the pushed bodies (the shots of a cinematic), plainly: each frame a
+    /// body flies along the force it was given, and an unmoved object with a collider that it comes
+    /// near hears OnTriggerEnter with the body's collider.
+    /// </summary>
+    public static void volar()
+    {
+        List<GameObject> objetos = Motor.objetosActivos().ToList();
+        List<GameObject> quietos = objetos.Where(o => o.GetComponent<Collider>() != null && o.GetComponent<Rigidbody>() == null).ToList();
+        foreach (GameObject go in objetos)
+        {
+            Rigidbody cuerpo = go.GetComponent<Rigidbody>();
+            if (cuerpo == null || cuerpo.fuerza == Vector3.zero) continue;
+            go.transform.localPosition += cuerpo.fuerza.normalized * VELOCIDAD_CUERPOS * Time.deltaTime;
+            foreach (GameObject blanco in quietos)
+            {
+                if ((enMundo(blanco.transform) - enMundo(go.transform)).magnitude < ALCANCE_CUERPOS) blanco.SendMessage("OnTriggerEnter", go.GetComponent<Collider>());
+            }
+        }
+    }
+
+    /// <summary>A place in the world: the transform's position added to its parents', as no rotation is kept.</summary>
+    private static Vector3 enMundo(Transform t)
+    {
+        return t.parent == null ? t.localPosition : enMundo(t.parent) + t.localPosition;
     }
 
     private static void avisar(GameObject go, GameObject jugador, string metodo)

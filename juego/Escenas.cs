@@ -16,6 +16,7 @@ public static partial class Escenas
         registrarMenu();
         registrarEscenario();
         registrarPlanetas();
+        registrarCinematicas();
     }
 
     // ---- pieces

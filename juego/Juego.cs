@@ -51,6 +51,7 @@ public class Juego
         for (int i = 0; i < frames && !Motor.terminado; i++)
         {
             Entrada.permanecer();
+            Entrada.volar();
             Motor.correrFrame();
         }
     }

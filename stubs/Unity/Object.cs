@@ -261,6 +261,11 @@ namespace UnityEngine
 
         public void Translate(Vector3 v) { localPosition += v; }
         public void Rotate(Vector3 euler) { localRotation = localRotation * Quaternion.Euler(euler); }
+        public void Rotate(Vector3 axis, float angle, Space relativeTo)
+        {
+            Quaternion q = Quaternion.AngleAxis(angle, axis);
+            localRotation = relativeTo == Space.World ? q * localRotation : localRotation * q;
+        }
         public void RotateAround(Vector3 point, Vector3 axis, float angle)
         {
             Quaternion q = Quaternion.AngleAxis(angle, axis);
@@ -268,6 +273,8 @@ namespace UnityEngine
             localRotation = q * localRotation;
         }
     }
+
+    public enum Space { World, Self }
 
     public class RectTransform : Transform
     {
