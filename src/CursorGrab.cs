@@ -1,7 +1,7 @@
 using UnityEngine;
 
 /// <summary>
-/// Va en cada bloque arrastrable. Los scripts solo lo habilitan, deshabilitan o quitan.
+/// On every block that can be dragged. The scripts only enable, disable or remove it.
 /// </summary>
 public class CursorGrab : MonoBehaviour
 {

@@ -1,13 +1,13 @@
 using System.Collections.Generic;
 
 /// <summary>
-/// Singleton que contiene los datos del jugador: su cuenta, sus robots, su posicion y su progreso.
+/// Singleton that holds the player's data: their account, robots, position and progress.
 /// </summary>
 public class DataSingleton : Singleton<DataSingleton>
 {
     public string idioma = "es-int";
 
-    // Datos de la cuenta
+    // Account data
     public string usuario;
     public string contraseña;
     public string bearer;
@@ -20,13 +20,13 @@ public class DataSingleton : Singleton<DataSingleton>
     public string institucion;
     public bool modoOffline;
 
-    // Robots conseguidos
+    // Robots obtained
     public bool tieneExplorador;
     public bool tieneLaserbot;
     public bool tieneDrone;
     public bool tienePerrobot;
 
-    // Posicion del jugador en el planeta
+    // The player's position on the planet
     public float posX;
     public float posY;
     public float posZ;
@@ -36,16 +36,16 @@ public class DataSingleton : Singleton<DataSingleton>
     public int planet;
     public bool spawnearEnNave;
 
-    // Nombre del robot conseguido al terminar un escenario, vacio si no hay ninguno
+    // Name of the robot obtained on finishing a scenario, empty when there is none
     public string robotConseguido = string.Empty;
 
-    // Progreso por clave: "scenario1e", "quest1", "cinematic1", "planet1"
+    // Progress by key: "scenario1e", "quest1", "cinematic1", "planet1"
     public Dictionary<string, int> progresoEscenarios = new Dictionary<string, int>();
     public Dictionary<string, int> progresoMisiones = new Dictionary<string, int>();
     public Dictionary<string, int> progresoCinematicas = new Dictionary<string, int>();
     public Dictionary<string, int> progresoPlanetas = new Dictionary<string, int>();
 
-    // Mejor insignia del escenario personalizado en curso, por robot
+    // Best badge of the current custom scenario, by robot
     public int progresoEscenarioCustomE;
     public int progresoEscenarioCustomL;
     public int progresoEscenarioCustomD;

@@ -2,7 +2,7 @@ using UnityEngine;
 using UnityEngine.UI;
 
 /// <summary>
-/// Muestra un mensaje al jugador en el texto del objeto de notificaciones.
+/// Shows the player a message in the text of the notifications object.
 /// </summary>
 public class Notificaciones : MonoBehaviour
 {

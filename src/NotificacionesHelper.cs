@@ -1,7 +1,7 @@
 using UnityEngine;
 
 /// <summary>
-/// Lleva la referencia al objeto con Notificaciones de la escena.
+/// Holds the reference to the scene's object that carries Notificaciones.
 /// </summary>
 public class NotificacionesHelper : MonoBehaviour
 {

@@ -2,7 +2,7 @@ using System.Collections.Generic;
 using System.Linq;
 
 /// <summary>
-/// El programa armado por el jugador: las sentencias del nivel superior, en orden.
+/// The program the player built: its top-level sentences, in order.
 /// </summary>
 public class Programa
 {
@@ -12,9 +12,9 @@ public class Programa
     public List<SentenciaEjecutable> agregarSentencia(SentenciaEjecutable sentencia) { this.instrucciones.Add(sentencia); return this.instrucciones; }
 
     /// <summary>
-    /// Escribe en la consola sus propios errores y advertencias. Es invalido si esta vacio, si no
-    /// termina con Terminar, si alguna sentencia es invalida o si el robot no tiene alguna de sus
-    /// instrucciones o condiciones.
+    /// Writes its own errors and warnings to the console. It is invalid when it is empty, when it
+    /// does not end with Terminar, when a sentence is invalid, or when the robot lacks one of its
+    /// instructions or conditions.
     /// </summary>
     public bool esValido(Consola consola, Robot robot)
     {
@@ -40,8 +40,8 @@ public class Programa
         bool valido = true;
         foreach (SentenciaEjecutable sentencia in sentencias)
         {
-            // Las estructuras ocultan (no sobreescriben) esValido, por eso se llama por reflexion
-            // sobre el tipo real, como Mapa llama a los casilleros
+            // Structures hide (do not override) esValido, so it is called by reflection on the
+            // actual type, as Mapa calls the tiles
             valido &= (bool)sentencia.GetType().GetMethod("esValido").Invoke(sentencia, new object[] { consola });
 
             if (sentencia is Instruccion)
@@ -66,7 +66,7 @@ public class Programa
     }
 
     /// <summary>
-    /// Una operacion vacia (estructura sin condicion) ya la informa la estructura.
+    /// An empty operation (a structure with no condition) is already reported by the structure.
     /// </summary>
     private bool robotPuede(Robot robot, string operacion, string nombre, Consola consola)
     {

@@ -1,6 +1,6 @@
 /// <summary>
-/// Punto de la grilla del mapa. Es la clave del diccionario de casilleros, por eso dos puntos con
-/// las mismas coordenadas son iguales.
+/// A point of the map's grid. It is the key of the tiles' dictionary, so two points with the same
+/// coordinates are equal.
 /// </summary>
 public class Punto
 {

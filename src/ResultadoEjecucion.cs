@@ -1,8 +1,8 @@
 using System.Collections.Generic;
 
 /// <summary>
-/// Resultado de una operacion del robot. Codigos: 0 exito, 1 informacion, 2 advertencia, 3 efecto,
-/// 4 falla (termina el programa).
+/// The result of a robot's operation. Codes: 0 success, 1 information, 2 warning, 3 effect, 4
+/// failure (it ends the program).
 /// </summary>
 public class ResultadoEjecucion
 {

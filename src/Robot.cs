@@ -2,9 +2,9 @@ using System.Collections.Generic;
 using UnityEngine;
 
 /// <summary>
-/// Robot que ejecuta el programa sobre el mapa. Empieza en (1,1) mirando hacia y creciente;
-/// Derecha lo gira hacia x creciente. Las operaciones se llaman por reflexion con el nombre que
-/// guarda cada instruccion, por eso son publicas y sin parametros.
+/// A robot that runs the program on the map. It starts on (1,1) facing increasing y; Derecha turns
+/// it toward increasing x. The operations are called by reflection with the name each instruction
+/// keeps, so they are public and take no parameters.
 /// </summary>
 public abstract class Robot
 {
@@ -17,7 +17,7 @@ public abstract class Robot
     private Punto posicionInicial = new Punto(1, 1);
     private Punto posicion = new Punto(1, 1);
     private Punto posicionAnterior = new Punto(1, 1);
-    // Direccion como paso en la grilla: (0,1) es y creciente
+    // Direction as a step on the grid: (0,1) is increasing y
     private Punto direccion = new Punto(0, 1);
     private int cantPiezasAgarradas;
 
@@ -41,7 +41,7 @@ public abstract class Robot
         return new Punto(this.posicion.getX() + this.direccion.getX(), this.posicion.getY() + this.direccion.getY());
     }
 
-    // Bloques que tienen todos los robots
+    // Blocks that every robot has
     public List<Instruccion> getInstruccionesDisponibles()
     {
         return new List<Instruccion>
@@ -57,7 +57,7 @@ public abstract class Robot
     public virtual List<Instruccion> getInstruccionesEspeciales() { return new List<Instruccion>(); }
     public virtual List<Condicion> getCondicionesEspeciales() { return new List<Condicion>(); }
 
-    //Operaciones
+    //Operations
     public ResultadoEjecucion avanzar()
     {
         if (!this.mapa.esAccesible(this))
@@ -104,7 +104,7 @@ public abstract class Robot
     }
 
     /// <summary>
-    /// Deshace el ultimo movimiento.
+    /// Undoes the last move.
     /// </summary>
     public void volver()
     {
@@ -113,7 +113,7 @@ public abstract class Robot
     }
 
     /// <summary>
-    /// Vuelve al inicio, mirando como al empezar y sin piezas.
+    /// Goes back to the start, facing as it started and with no pieces.
     /// </summary>
     public void reiniciar()
     {

@@ -2,7 +2,8 @@ using System.Collections.Generic;
 using UnityEngine;
 
 /// <summary>
-/// Robot volador: pasa sobre agua, paredes y cofres, y sabe si hay pieza donde esta.
+/// A flying robot: it passes over water, walls and chests, and knows whether there is a piece
+/// where it is.
 /// </summary>
 public class RobotDrone : Robot
 {

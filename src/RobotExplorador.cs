@@ -1,7 +1,7 @@
 using UnityEngine;
 
 /// <summary>
-/// El robot basico: solo las instrucciones de movimiento.
+/// The basic robot: only the movement instructions.
 /// </summary>
 public class RobotExplorador : Robot
 {

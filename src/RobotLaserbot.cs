@@ -2,7 +2,7 @@ using System.Collections.Generic;
 using UnityEngine;
 
 /// <summary>
-/// Robot que ademas destruye la pared que tiene delante.
+/// A robot that also destroys the wall in front of it.
 /// </summary>
 public class RobotLaserbot : Robot
 {
@@ -26,7 +26,7 @@ public class RobotLaserbot : Robot
             hayPared = this.mapa.esDestructible(this);
         }
         catch (KeyNotFoundException)
-        { //Fuera del mapa no hay pared
+        { //Off the map there is no wall
             hayPared = false;
         }
         if (!hayPared)

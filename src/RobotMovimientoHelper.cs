@@ -2,9 +2,9 @@ using UnityEngine;
 using UnityEngine.UI;
 
 /// <summary>
-/// Mantiene el modelo del robot seleccionado al paso del robot: su casillero (x e y de la grilla
-/// como x y z del mundo, como se ubican los casilleros), su orientacion y su Animator, que recibe
-/// cada operacion.
+/// Keeps the selected robot's model in step with the robot: its tile (the grid's x and y as the
+/// world's x and z, as the tiles are placed), its facing, and its Animator, which hears of each
+/// operation.
 /// </summary>
 public class RobotMovimientoHelper : MonoBehaviour
 {
@@ -30,7 +30,7 @@ public class RobotMovimientoHelper : MonoBehaviour
     }
 
     /// <summary>
-    /// Reemplaza el modelo anterior por el del robot, en su casillero, y le pasa su camara al
+    /// Replaces the previous model with the robot's, on its tile, and hands its camera to the
     /// CamaraHelper.
     /// </summary>
     public void crearModelo(Robot robot)
@@ -60,8 +60,8 @@ public class RobotMovimientoHelper : MonoBehaviour
     }
 
     /// <summary>
-    /// Ubica el modelo donde esta el robot, mirando hacia su direccion, y dispara la animacion de
-    /// la operacion.
+    /// Places the model where the robot is, facing its direction, and triggers the operation's
+    /// animation.
     /// </summary>
     public void animar(Robot robot, string operacion)
     {
@@ -70,7 +70,7 @@ public class RobotMovimientoHelper : MonoBehaviour
             return;
         }
         modeloActual.transform.localPosition = new Vector3(robot.getPosicion().getX(), 0f, robot.getPosicion().getY());
-        // Direccion (0,1) mira hacia z creciente (0 grados); (1,0) hacia x creciente (90 grados)
+        // Direction (0,1) faces increasing z (0 degrees); (1,0) increasing x (90 degrees)
         float angulo = Mathf.Atan2(robot.getDireccion().getX(), robot.getDireccion().getY()) * 180f / Mathf.PI;
         modeloActual.transform.localRotation = Quaternion.Euler(0f, angulo, 0f);
         modeloActual.GetComponent<Animator>().SetTrigger(operacion);

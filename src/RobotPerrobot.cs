@@ -2,7 +2,7 @@ using System.Collections.Generic;
 using UnityEngine;
 
 /// <summary>
-/// Robot que excava la tierra del casillero donde esta y sabe si hay pieza o tierra.
+/// A robot that digs the soil of the tile it is on and knows whether there is a piece or soil.
 /// </summary>
 public class RobotPerrobot : Robot
 {

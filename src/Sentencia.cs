@@ -1,13 +1,13 @@
 using UnityEngine;
 
 /// <summary>
-/// Base de todos los bloques del programa: instrucciones, condiciones y estructuras de control.
+/// Base of every block of the program: instructions, conditions and control structures.
 /// </summary>
 public abstract class Sentencia
 {
     private string nombre;
 
-    // Prefab del bloque y panel de instrucciones disponibles donde se instancia
+    // The block's prefab, and the panel of available instructions where it is instantiated
     public GameObject prefab;
     public GameObject instruccionesDisponiblesUI;
 

@@ -1,6 +1,6 @@
 /// <summary>
-/// Sentencia que puede formar parte de un programa o del cuerpo de una estructura de control
-/// (instrucciones y estructuras; las condiciones no).
+/// A sentence that can be part of a program or of a control structure's body (instructions and
+/// structures; conditions cannot).
 /// </summary>
 public abstract class SentenciaEjecutable : Sentencia
 {

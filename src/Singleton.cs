@@ -1,8 +1,8 @@
 using UnityEngine;
 
 /// <summary>
-/// Base de los singletons del juego: Instance es la unica T del juego. Si no existe, se crea un
-/// objeto nuevo con T, que se mantiene entre escenas.
+/// Base of the game's singletons: Instance is the one T of the game. When there is none, a new
+/// object carrying T is created, and it is kept across scenes.
 /// </summary>
 public class Singleton<T> : MonoBehaviour where T : MonoBehaviour
 {
