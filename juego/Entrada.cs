@@ -61,15 +61,15 @@ public static class Entrada
     public static void volar()
     {
         List<GameObject> objetos = Motor.objetosActivos().ToList();
+        List<Rigidbody> cuerpos = objetos.Select(o => o.GetComponent<Rigidbody>()).Where(c => c != null && c.fuerza != Vector3.zero).ToList();
+        if (cuerpos.Count == 0) return;
         List<GameObject> quietos = objetos.Where(o => o.GetComponent<Collider>() != null && o.GetComponent<Rigidbody>() == null).ToList();
-        foreach (GameObject go in objetos)
+        foreach (Rigidbody cuerpo in cuerpos)
         {
-            Rigidbody cuerpo = go.GetComponent<Rigidbody>();
-            if (cuerpo == null || cuerpo.fuerza == Vector3.zero) continue;
-            go.transform.localPosition += cuerpo.fuerza.normalized * VELOCIDAD_CUERPOS * Time.deltaTime;
+            cuerpo.transform.localPosition += cuerpo.fuerza.normalized * VELOCIDAD_CUERPOS * Time.deltaTime;
             foreach (GameObject blanco in quietos)
             {
-                if ((enMundo(blanco.transform) - enMundo(go.transform)).magnitude < ALCANCE_CUERPOS) blanco.SendMessage("OnTriggerEnter", go.GetComponent<Collider>());
+                if ((enMundo(blanco.transform) - enMundo(cuerpo.transform)).magnitude < ALCANCE_CUERPOS) blanco.SendMessage("OnTriggerEnter", cuerpo.GetComponent<Collider>());
             }
         }
     }
