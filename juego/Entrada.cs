@@ -28,15 +28,20 @@ public static class Entrada
     }
 
     /// <summary>
-    /// The player walks into that trigger and stands where it is; as the engine's physics does, the
-    /// trigger and the player both hear of it, each with the other's collider.
+    /// The player walks into that trigger and stands where it is, so the triggers it was in, save
+    /// those that hold this one, hear the exit; as the engine's physics does, the trigger and the
+    /// player both hear of it, each with the other's collider.
     /// </summary>
     public static void entrar(GameObject go)
     {
         GameObject jugador = GameObject.FindWithTag("fps");
-        if (jugador != null) jugador.transform.position = go.transform.position;
+        if (jugador != null)
+        {
+            foreach (GameObject dejado in dentro.Where(d => d != null && !contiene(d.transform, go.transform)).ToArray()) salir(dejado);
+            jugador.transform.position = go.transform.position;
+        }
         avisar(go, jugador, "OnTriggerEnter");
-        dentro.Add(go);
+        if (!dentro.Contains(go)) dentro.Add(go);
     }
 
     public static void salir(GameObject go)
@@ -78,6 +83,12 @@ public static class Entrada
     private static Vector3 enMundo(Transform t)
     {
         return t.parent == null ? t.localPosition : enMundo(t.parent) + t.localPosition;
+    }
+
+    /// <summary>Whether t is that trigger or lies under it.</summary>
+    private static bool contiene(Transform trigger, Transform t)
+    {
+        return t != null && (t == trigger || contiene(trigger, t.parent));
     }
 
     private static void avisar(GameObject go, GameObject jugador, string metodo)

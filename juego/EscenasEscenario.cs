@@ -162,7 +162,7 @@ public static partial class Escenas
         // The scripts switch this label to "finish" and back, so no I18nText writes over it.
         tut.botonSiguiente = boton("Siguiente", marco, tut.siguiente).gameObject;
         tut.botonSiguiente.GetComponentInChildren<Text>().text = Singleton<I18n>.Instance.getString("ESCENARIOS_PANEL_TUTORIALES_BOTON_SIGUIENTE");
-        botonI18n("Cerrar", marco, tut.cerrarPanel, "ESCENARIOS_PANEL_TUTORIALES_BOTON_CERRAR");
+        botonI18n("Cerrar", marco, () => { tut.pararTutorialActual(); tut.cerrarPanel(); }, "ESCENARIOS_PANEL_TUTORIALES_BOTON_CERRAR");
         panel.SetActive(false);
 
         GameObject guias = objeto("MenuGuias", canvas);

@@ -63,7 +63,7 @@ public class ProgramaHelper : MonoBehaviour
     /// Builds the program in one pass over the blocks in display order, using a stack for nesting.
     /// Each Si, Mientras or Repetir block opens a structure and each SentenciaFin closes the
     /// innermost one. A SentenciaFin with nothing open makes Pop throw, and structures never closed
-    /// are left out of the result. An empty program panel throws at GetChild(-1).
+    /// are left out of the result. An empty program panel gives an empty program.
     /// </summary>
     public Programa construirPrograma ()
     {
@@ -77,9 +77,10 @@ public class ProgramaHelper : MonoBehaviour
         pararMark = false; 
 
         cantInstrucciones = this.programaUI.transform.childCount;
-        // Only the last block's highlight is switched off here; puntoAnterior is how other
-        // highlights get cleared.
-        this.programaUI.transform.GetChild(this.programaUI.transform.childCount-1).Find("highlight").GetComponent<Image>().enabled = false;
+        // Only the last block's highlight, if there is a block, is switched off here;
+        // puntoAnterior is how other highlights get cleared.
+        if (cantInstrucciones > 0)
+            this.programaUI.transform.GetChild(this.programaUI.transform.childCount-1).Find("highlight").GetComponent<Image>().enabled = false;
         foreach (Transform instruccion in programaUI.transform)
         {
             switch (instruccion.GetComponent<SentenciaModel>().getTipoSentencia())

@@ -37,6 +37,8 @@ public class RobotMovimientoHelper : MonoBehaviour
     {
         if (modeloActual != null)
         {
+            // The old model takes its camera with it, so the main camera comes back first.
+            camaraHelper.GetComponent<CamaraHelper>().activarCamaraPrincipal();
             Destroy(modeloActual);
         }
 

@@ -128,6 +128,7 @@ public class EscenarioTests
     {
         using Sesion s = new Sesion("MenuSeleccionEscenario");
         s.jugar("clic Escenario 1", "clic Cerrar", "clic Explorador", "clic Seleccionar");
+        Assert.Contains("> ERROR: El programa debe contener al menos una instrucción. {rojo}", s.jugar("clic Ejecutar", "ver Consola"));
         s.jugar("arrastrar Avanzar", "arrastrar Avanzar", "arrastrar Derecha", "arrastrar Avanzar", "arrastrar Avanzar", "arrastrar Agarrar", "arrastrar Terminar");
         s.jugar("clic Ejecutar", "esperar 1.5");
         Assert.Contains("Parar", s.jugar("ver Canvas"));
@@ -163,6 +164,10 @@ public class EscenarioTests
         s.jugar("clic Camara");
         Assert.NotNull(GameObject.Find("Camara Principal"));
         Assert.Null(GameObject.Find("Camara Robot"));
+        s.jugar("clic Camara", "clic CambiarRobot", "clic Explorador", "clic Seleccionar");
+        Assert.NotNull(GameObject.Find("Camara Principal"));
+        s.jugar("clic Camara");
+        Assert.NotNull(GameObject.Find("Camara Robot"));
         Assert.Contains("[escena MenuSeleccionEscenario]", s.jugar("clic Salir"));
 
         Singleton<DataSingleton>.Instance.progresoEscenarios["scenario1d"] = 3;

@@ -119,6 +119,8 @@ public class PlanetasTests
         s.jugar("salir Castillo");
         Assert.Equal(0.7f, lluvia.RainIntensity);
         Assert.Null(GameObject.Find("LluviaInterior"));
+        s.jugar("entrar Castillo", "entrar Nave");
+        Assert.Null(GameObject.Find("LluviaInterior"));
     }
 
     [Fact]

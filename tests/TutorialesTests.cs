@@ -73,5 +73,7 @@ public class TutorialesTests
         s.jugar("clic Control", "clic Siguiente");
         Assert.Equal(0.3f, musica.volume);
         Assert.False(video.GetComponent<AudioSource>().isPlaying);
+        s.jugar("clic Control", "clic Cerrar");
+        Assert.Equal(0.3f, musica.volume);
     }
 }
