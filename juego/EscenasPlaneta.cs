@@ -88,9 +88,8 @@ public static partial class Escenas
         dialogos.acciones = personaje.acciones;
         dialogos.menu = menu.gameObject;
         Transform botones = objeto("Botones", pd).transform;
-        GameObject anterior = botonI18n("Anterior", botones, dialogos.anterior, "PLANETAS_PANEL_DIALOGOS_ANTERIOR").gameObject;
-        // Going on leaves a line to go back to.
-        boton("Siguiente", botones, () => { anterior.SetActive(true); dialogos.siguiente(); });
+        botonI18n("Anterior", botones, dialogos.anterior, "PLANETAS_PANEL_DIALOGOS_ANTERIOR");
+        boton("Siguiente", botones, dialogos.siguiente);
 
         Transform po = panel("Objetivos", canvas);
         Objetivos objetivos = po.parent.gameObject.AddComponent<Objetivos>();

@@ -56,6 +56,7 @@ public class Dialogos : MonoBehaviour {
 			menu.GetComponent<Menu>().habilitar();
 			callback();
 		} else {
+			botonAnterior.SetActive(true);
 			mensaje.text = dialogos[dialogoActual].mensaje;
 			botonSiguiente.transform.Find("Text").GetComponent<Text>().text = dialogos[dialogoActual].respuesta;
 		}

@@ -41,7 +41,8 @@ public class Dropzone : MonoBehaviour, IDropHandler, IPointerEnterHandler, IPoin
 
         // When the block was inserted as the last child, the scrollbar is set to 0 so the new end
         // of the program is visible.
-        if(eventData.pointerDrag.GetComponent<Draggable>().insertadaAlFinal)
+        Draggable d = eventData.pointerDrag.GetComponent<Draggable>();
+        if(d != null && d.insertadaAlFinal)
         {
             scrollbar.GetComponent<Scrollbar>().value = 0;
         }

@@ -106,7 +106,9 @@ public class EndpointsSingleton : Singleton<EndpointsSingleton>
                     if(progreso > 0)
                     {
                         // Badge needs a child named after each level from 1 to 5, because Find
-                        // returns null for a missing name.
+                        // returns null for a missing name. The "0" badge is hidden first, as on the
+                        // retry.
+                        insigniaConseguidaPanel.transform.Find("Panel").Find("Badge").Find("0").gameObject.SetActive(false);
                         insigniaConseguidaPanel.transform.Find("Panel").Find("Badge").Find(progreso.ToString()).gameObject.SetActive(true);
 
                         // Only levels 1 to 5 have a name; any other value leaves the text as it

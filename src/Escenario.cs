@@ -302,6 +302,9 @@ public class Escenario
                     this.setPuntoEjecucion(this.getPuntoEjecucion() + 1);
                 }
             }
+
+            // As for the if block below, so a body run zero times is jumped too.
+            this.setPuntoEjecucion(puntoEjecucionInicial + estructura.getCantBloques() + 1);
         }
         else if (estructura is EstructuraSi)
         {
@@ -365,9 +368,9 @@ public class Escenario
             }
 
             // The point is set to jump the whole body whether or not the condition held; for
-            // example a block at 5 with 3 inner sentences resumes at 9, which the caller's own
-            // increment then raises to 10.
-            this.setPuntoEjecucion(puntoEjecucionInicial + estructura.getSentencias().Count + 1);
+            // example a block at 5 whose body takes 3 blocks resumes at its end block, 9, which the
+            // caller's own increment then raises to 10.
+            this.setPuntoEjecucion(puntoEjecucionInicial + estructura.getCantBloques() + 1);
         }
         else if (estructura is EstructuraMientras) 
         {
@@ -391,6 +394,16 @@ public class Escenario
 
                 foreach (SentenciaEjecutable sentencia in estructura.getSentencias())
                 {
+                    if (this.getProgramaHelper().pararMark)
+                    {
+                        break;
+                    }
+
+                    if (this.terminarPrograma) //Si algún resultado de ejecución hizo que se active el flag de terminar, detengo la ejecución
+                    {
+                        break;
+                    }
+
                     this.getProgramaHelper().actualizarPuntoEjecucion(this.getPuntoEjecucion());
 
                     if (sentencia is Instruccion)
@@ -431,7 +444,7 @@ public class Escenario
 
             // The point is set the same way as for the if block, for example 5 + 3 + 1 = 9. A
             // condition that never turns false loops until the player stops the run.
-            this.setPuntoEjecucion(puntoEjecucionInicial + estructura.getSentencias().Count + 1);
+            this.setPuntoEjecucion(puntoEjecucionInicial + estructura.getCantBloques() + 1);
         }
     }
 

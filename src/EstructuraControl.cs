@@ -19,6 +19,18 @@ public abstract class EstructuraControl : SentenciaEjecutable
     public List<SentenciaEjecutable> agregarSentencia(SentenciaEjecutable sentencia) { this.sentencias.Add(sentencia); return this.sentencias; }
 
     /// <summary>
+    /// Blocks the body takes in the program panel: one per inner sentence, and for an inner
+    /// structure also its own body and its end block.
+    /// </summary>
+    public int getCantBloques()
+    {
+        int cantBloques = 0;
+        foreach (SentenciaEjecutable sentencia in this.sentencias)
+            cantBloques += (sentencia is EstructuraControl) ? ((EstructuraControl)sentencia).getCantBloques() + 2 : 1;
+        return cantBloques;
+    }
+
+    /// <summary>
     /// An empty block only gets a warning; it always counts as valid here.
     /// </summary>
     public bool esValido(Consola consola)

@@ -290,9 +290,12 @@ public class FeedbackHelper : MonoBehaviour
         }
 
         // The feedback panel's "0" child is not switched off here. resetearFeedback only turns off
-        // 1 to 5.
+        // 1 to 5. On the badge panel the badge shown before, 0 or an earlier one, gives way to
+        // this run's, whose name is written below.
         feedbackPanel.transform.Find("Panel").Find("Badge").Find(badge.ToString()).gameObject.SetActive(true);
         insigniaConseguidaPanel.transform.Find("Panel").Find("Badge").Find("0").gameObject.SetActive(false);
+        for (int i = 1; i <= 5; i++)
+            insigniaConseguidaPanel.transform.Find("Panel").Find("Badge").Find(i.ToString()).gameObject.SetActive(false);
         insigniaConseguidaPanel.transform.Find("Panel").Find("Badge").Find(badge.ToString()).gameObject.SetActive(true);
 
         // For badges 5 and 4, the tips built above are replaced by a single message. Badges 1 to 3

@@ -14,6 +14,11 @@ public class I18nSprite : MonoBehaviour
         EventManager.Instance.StartListening(EventManager.Events.CAMBIO_IDIOMA, setI18nSprite);   
     }
 
+    private void OnDestroy()
+    {
+        EventManager.Instance.StopListening(EventManager.Events.CAMBIO_IDIOMA, setI18nSprite);
+    }
+
     private void setI18nSprite()
     {
         if(GetComponent<Image>() != null)

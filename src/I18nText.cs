@@ -11,6 +11,10 @@ public class I18nText : MonoBehaviour {
 		Singleton<EventManager>.Instance.StartListening(EventManager.Events.CAMBIO_IDIOMA, new UnityAction(setI18nText));
 	}
 		
+	void OnDestroy () {
+		Singleton<EventManager>.Instance.StopListening(EventManager.Events.CAMBIO_IDIOMA, new UnityAction(setI18nText));
+	}
+
 	private void setI18nText()
 	{
 		Text txt = GetComponent<Text>();

@@ -676,7 +676,7 @@ public class InitI18nEscenarios : MonoBehaviour
         strings_en.Add("ESCENARIOS_CONSOLA_PIEZA_OBTENIDA", "> Piece obtained!");
         strings_en.Add("ESCENARIOS_CONSOLA_NO_HAY_PIEZA", "> ERROR: There is no piece in that box.");
         strings_en.Add("ESCENARIOS_CONSOLA_ROBOT_DAÑADO", "-The robot has been damaged and must be repaired.");
-        strings_en.Add("ESCENARIOS_CONSOLA_ROBOT_DAÑADO_FIN_PROGRAMA", "-Fin the program.");
+        strings_en.Add("ESCENARIOS_CONSOLA_ROBOT_DAÑADO_FIN_PROGRAMA", "-End of the program.");
         strings_en.Add("ESCENARIOS_CONSOLA_FIN_PROGRAMA", "> End of the program. Returning to base.");
         strings_en.Add("ESCENARIOS_CONSOLA_EXCAVAR_NO_TIERRA", "CAUTION: I can not dig, there is no land.");
         strings_en.Add("ESCENARIOS_CONSOLA_DESTRUIR_NO_PARED", "CAUTION: I can not destroy, there is no wall.");
@@ -823,9 +823,7 @@ public class InitI18nEscenarios : MonoBehaviour
         strings_en.Add("TUTORIALES_PERROBOT_PLACA_1_EXPLICACION", "The Dogbot robot is an intrepid electronic canine developed in Patagonia by the most outstanding scientists in the region. It is programmed to detect objects buried at great depths and equipped with strong claws that allow it to dig in the hardest terrain.");
 
         strings_en.Add("TUTORIALES_PERROBOT_PLACA_2_TITULO", "Characteristics");
-        // This text quotes the Spanish name "Hay Pieza " rather than the English value
-        // "IsTherePiece" that the Drone page and the instruction label use.
-        strings_en.Add("TUTORIALES_PERROBOT_PLACA_2_EXPLICACION", "This robot has the basic instructions for movement, and incorporates the excavate instruction, which allows you to remove earth in excavable boxes. In addition, it incorporates the condition \"Hay Pieza \", which allows you to detect if there is a piece in the box where it is located; and the condition \"IsThereLand\" which allows you to detect if there is dirt to dig in the box where it is. Remember that the number of times you must dig in the same land may vary, so you must use the condition \"IsThereLand\".");
+        strings_en.Add("TUTORIALES_PERROBOT_PLACA_2_EXPLICACION", "This robot has the basic instructions for movement, and incorporates the excavate instruction, which allows you to remove earth in excavable boxes. In addition, it incorporates the condition \"IsTherePiece\", which allows you to detect if there is a piece in the box where it is located; and the condition \"IsThereLand\" which allows you to detect if there is dirt to dig in the box where it is. Remember that the number of times you must dig in the same land may vary, so you must use the condition \"IsThereLand\".");
 
         strings_en.Add("TUTORIALES_SI_TITULO", "Structure If");
 

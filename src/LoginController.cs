@@ -116,7 +116,7 @@ public class LoginController : MonoBehaviour
                                 DataSingleton.Instance.dia = data["day"].AsInt;
                                 DataSingleton.Instance.mes = data["month"].AsInt;
                                 DataSingleton.Instance.año = data["year"].AsInt;
-                                DataSingleton.Instance.institucion = data["id"].Value;
+                                DataSingleton.Instance.institucion = data["institution"].Value;
                                 // Any positive value counts as owned; zero or negative means not
                                 // owned.
                                 DataSingleton.Instance.tieneExplorador = (data["has_explorador"].AsInt > 0) ? true : false;

@@ -41,6 +41,8 @@ public class TutorialesVideo : MonoBehaviour
 
     public void parar()
     {
+        // The playback's own coroutine ends here too, so it cannot stop a later one.
+        StopCoroutine("playCoroutine");
         tutorial.Stop();
         audioSource.Stop();
         Musica.Instance.setVol(0.3f);

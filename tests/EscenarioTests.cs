@@ -175,6 +175,11 @@ public class EscenarioTests
         string insignia = s.jugar("ver Insignia");
         Assert.Contains("Badge\n      3\n", insignia);
         Assert.Contains("Nombre Insignia: Insignia de programador avanzado", insignia);
+
+        s.jugar("clic Cerrar", "clic Cerrar", "clic Explorador", "clic Seleccionar");
+        s.jugar("arrastrar Avanzar", "arrastrar Avanzar", "arrastrar Derecha", "arrastrar Avanzar", "arrastrar Avanzar", "arrastrar Agarrar", "arrastrar Terminar");
+        s.jugar("clic Ejecutar", "esperar 15", "clic Reintentar", "clic BotonInsignia");
+        Assert.Contains("Badge\n      4\n    Nombre Insignia: Insignia de programador intergaláctico", s.jugar("ver Insignia"));
     }
 
     [Fact]

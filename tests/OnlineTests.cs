@@ -48,7 +48,7 @@ public class OnlineTests
         Assert.False(entrar.enabled);
         Assert.Contains("[escena Menu]", s.jugar("esperar 0.1"));
         DataSingleton d = Singleton<DataSingleton>.Instance;
-        Assert.Equal((1, "Ana", "Pérez", 2009), (d.id, d.nombre, d.apellido, d.año));
+        Assert.Equal((1, "Ana", "Pérez", 2009, "Escuela 12"), (d.id, d.nombre, d.apellido, d.año, d.institucion));
         Assert.True(d.tieneExplorador && d.tieneLaserbot && d.tieneDrone && d.tienePerrobot);
         Assert.Equal((4, 0, 3, 1, 1), (d.progresoEscenarios["scenario1e"], d.progresoEscenarios["scenario1l"], d.progresoMisiones["quest2"], d.progresoCinematicas["cinematic2"], d.progresoPlanetas["planet1"]));
         Assert.Equal((12.5f, -4f, 90f, 2), (d.posX, d.posZ, d.rotY, d.planet));

@@ -36,7 +36,7 @@ public class PersonalizadosTests
 
         Singleton<DataSingleton>.Instance.progresoEscenarioCustomE = 0;
         s.jugar("clic Pasillo del cofre", "clic BotonInsignia");
-        Assert.Contains("Nombre Insignia: Insignia de programador intergaláctico", s.jugar("ver Insignia"));
+        Assert.Contains("Badge\n      4\n    Nombre Insignia: Insignia de programador intergaláctico", s.jugar("ver Insignia"));
         Assert.Equal(4, Singleton<DataSingleton>.Instance.progresoEscenarioCustomE);
 
         Singleton<DataSingleton>.Instance.bearer = retirado;

@@ -159,6 +159,31 @@ public class ReglasTests
     }
 
     [Fact]
+    public void UnaEstructuraSaltadaSeSaltaEnteraYUnaFallaCortaLaVueltaDelMientras()
+    {
+        using Sesion s = new Sesion("MenuSeleccionEscenario");
+        Singleton<DataSingleton>.Instance.tieneDrone = true;
+        string nivel = "{\"id\":9,\"casilleros\":[{\"tipo\":\"vacio\",\"x\":1,\"y\":1},{\"tipo\":\"pieza\",\"x\":1,\"y\":2}],\"estructurasDisponibles\":[\"si\",\"mientras\",\"repetir\"]}";
+        foreach (string estructura in new[] { "Si", "Mientras" })
+        {
+            abrirNivel(s, nivel);
+            s.jugar("clic Drone", "clic Seleccionar", "escribir Slider 3");
+            s.jugar("arrastrar " + estructura, "arrastrar Hay Pieza", "arrastrar Repetir #2", "arrastrar Avanzar #3", "arrastrar Avanzar", "arrastrar Agarrar", "arrastrar Terminar");
+            s.jugar("clic Ejecutar", "esperar 0.2");
+            Transform programa = GameObject.Find("Programa").transform;
+            Assert.Equal(6, programa.Cast<Transform>().ToList().FindIndex(t => t.Find("highlight").GetComponent<Image>().enabled) + 1);
+        }
+
+        abrirNivel(s, nivel);
+        s.jugar("clic Drone", "clic Seleccionar", "escribir Slider 3");
+        s.jugar("arrastrar Avanzar", "arrastrar Mientras", "arrastrar Hay Pieza", "arrastrar Repetir #3", "clic Mas", "arrastrar Agarrar #4", "arrastrar Derecha #6", "arrastrar Avanzar #7", "arrastrar Terminar");
+        s.jugar("clic Ejecutar", "esperar 10");
+        string consola = s.jugar("ver Consola");
+        Assert.Contains("No hay pieza en ese casillero.", consola);
+        Assert.DoesNotContain("CUIDADO", consola);
+    }
+
+    [Fact]
     public void LaInsigniaDescuentaPorCadaFallaDaCincoYFuerzaUno()
     {
         using Sesion s = new Sesion("MenuSeleccionEscenario");

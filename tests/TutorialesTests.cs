@@ -75,5 +75,12 @@ public class TutorialesTests
         Assert.False(video.GetComponent<AudioSource>().isPlaying);
         s.jugar("clic Control", "clic Cerrar");
         Assert.Equal(0.3f, musica.volume);
+
+        s.abrir("Escenario");
+        s.jugar("clic Control", "esperar 2");
+        Object.FindObjectOfType<TutorialesHelper>().pararTutorialActual();
+        s.jugar("clic Control", "esperar 3.5");
+        Assert.True(GameObject.Find("Video").GetComponent<AudioSource>().isPlaying);
+        Assert.Equal(0.03f, GameObject.Find("Musica").GetComponent<AudioSource>().volume);
     }
 }

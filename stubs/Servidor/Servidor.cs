@@ -180,7 +180,7 @@ public class Servidor
     private static JsonObject datosUsuario(JsonObject u)
     {
         JsonObject datos = new JsonObject();
-        foreach (string campo in new[] { "id", "name", "surname", "day", "month", "year" }) datos[campo] = u[campo].DeepClone();
+        foreach (string campo in new[] { "id", "name", "surname", "day", "month", "year", "institution" }) datos[campo] = u[campo].DeepClone();
         foreach (string campo in CAMPOS_PROGRESO) datos[campo] = u["progreso"][campo]?.DeepClone() ?? 0;
         return datos;
     }

@@ -55,7 +55,8 @@ namespace UnityEngine
         /// <summary>Clears everything, as for a new run of the game.</summary>
         public static void reiniciar()
         {
-            foreach (GameObject go in raices.ToArray()) destruirYa(go);
+            // The scene goes first, the objects kept across scenes (the singletons) after it.
+            foreach (GameObject go in raices.OrderBy(r => r.persistente).ToArray()) destruirYa(go);
             raices.Clear(); constructores.Clear(); corrutinas.Clear(); invocaciones.Clear(); destrucciones.Clear();
             pendientesAwake = null; prefabs = null; escenaPendiente = null; escenaActual = string.Empty;
             tiempo = 0; terminado = false; sinConstructor = null; escenaCargada = null;
