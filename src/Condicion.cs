@@ -36,7 +36,7 @@ public class Condicion : Sentencia
         GameObject sentencia = GameObject.Instantiate(prefab, new Vector3(0, 0, 0), Quaternion.identity);
         sentencia.transform.SetParent(instruccionesDisponiblesUI.transform);
         // The block's name is also its translation key for the label.
-        sentencia.GetComponentInChildren<Text>().text = global::Singleton<I18n>.Instance.getString(this.getNombre());
+        sentencia.GetComponentInChildren<Text>().text = Singleton<I18n>.Instance.getString(this.getNombre());
         sentencia.GetComponent<SentenciaModel>().setNombre(this.getNombre());
         sentencia.GetComponent<SentenciaModel>().setTipoSentencia("Condicion");
         sentencia.GetComponent<SentenciaModel>().setOperacionAsociada(this.getOperacionAsociada());

@@ -116,7 +116,7 @@ public class TutorialesHelper : MonoBehaviour
             // says finish from the start.
             if (tutoriales.Count == 1 && tutoriales[0].transform.Find("placas").childCount == 1)
             {
-                botonSiguiente.transform.Find("Text").GetComponent<Text>().text = global::Singleton<I18n>.Instance.getString("ESCENARIOS_PANEL_TUTORIALES_BOTON_TERMINAR");
+                botonSiguiente.transform.Find("Text").GetComponent<Text>().text = Singleton<I18n>.Instance.getString("ESCENARIOS_PANEL_TUTORIALES_BOTON_TERMINAR");
             }
         }
 
@@ -138,7 +138,7 @@ public class TutorialesHelper : MonoBehaviour
     public void cerrarPanel()
     {
         panelTutoriales.SetActive(false);
-        botonSiguiente.transform.Find("Text").GetComponent<Text>().text = global::Singleton<I18n>.Instance.getString("ESCENARIOS_PANEL_TUTORIALES_BOTON_SIGUIENTE");
+        botonSiguiente.transform.Find("Text").GetComponent<Text>().text = Singleton<I18n>.Instance.getString("ESCENARIOS_PANEL_TUTORIALES_BOTON_SIGUIENTE");
         tutoriales.Clear();
         tutActual = 0;
         placaActual = 0;
@@ -202,7 +202,7 @@ public class TutorialesHelper : MonoBehaviour
         // the panel.
         if (tutActual == tutoriales.Count-1 && placaActual == tutoriales[tutActual].transform.Find("placas").childCount-1)
         {
-            botonSiguiente.transform.Find("Text").GetComponent<Text>().text = global::Singleton<I18n>.Instance.getString("ESCENARIOS_PANEL_TUTORIALES_BOTON_TERMINAR");
+            botonSiguiente.transform.Find("Text").GetComponent<Text>().text = Singleton<I18n>.Instance.getString("ESCENARIOS_PANEL_TUTORIALES_BOTON_TERMINAR");
         }
 
     }
@@ -214,7 +214,7 @@ public class TutorialesHelper : MonoBehaviour
     public void anterior()
     {
         // Any backward step means at least one slide is ahead, so the label goes back to "next".
-        botonSiguiente.transform.Find("Text").GetComponent<Text>().text = global::Singleton<I18n>.Instance.getString("ESCENARIOS_PANEL_TUTORIALES_BOTON_SIGUIENTE");
+        botonSiguiente.transform.Find("Text").GetComponent<Text>().text = Singleton<I18n>.Instance.getString("ESCENARIOS_PANEL_TUTORIALES_BOTON_SIGUIENTE");
         placaActual -= 1;
         // The slide being left is at placaActual + 1 after the decrement.
         tutoriales[tutActual].transform.Find("placas").GetChild(placaActual + 1).gameObject.SetActive(false);
@@ -309,7 +309,7 @@ public class TutorialesHelper : MonoBehaviour
         // Only counts as a lone, single-slide tutorial if the list was empty before this call.
         if (tutoriales.Count == 1 && tutoriales[0].transform.Find("placas").childCount == 1)
         {
-            botonSiguiente.transform.Find("Text").GetComponent<Text>().text = global::Singleton<I18n>.Instance.getString("ESCENARIOS_PANEL_TUTORIALES_BOTON_TERMINAR");
+            botonSiguiente.transform.Find("Text").GetComponent<Text>().text = Singleton<I18n>.Instance.getString("ESCENARIOS_PANEL_TUTORIALES_BOTON_TERMINAR");
         }
     }
 
