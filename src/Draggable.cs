@@ -89,7 +89,7 @@ public class Draggable : MonoBehaviour, IBeginDragHandler, IDragHandler, IEndDra
 
             placeholder.transform.SetSiblingIndex(newSiblingIndex);
             // Recorded so Dropzone can scroll to the bottom when a block is appended last.
-            insertadaAlFinal = placeholder.transform.GetSiblingIndex() == (placeholder.transform.parent.childCount - 1) ? true : false;
+            insertadaAlFinal = placeholder.transform.GetSiblingIndex() == placeholder.transform.parent.childCount - 1;
         }
     }
 

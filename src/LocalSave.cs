@@ -112,10 +112,10 @@ public class LocalSave : Singleton<LocalSave> {
         Singleton<DataSingleton>.Instance.usuario = data.usuario;
         Singleton<DataSingleton>.Instance.nombre = data.nombre;
         Singleton<DataSingleton>.Instance.apellido = data.apellido;
-        Singleton<DataSingleton>.Instance.tieneExplorador = data.tieneExplorador == 1 ? true : false;
-        Singleton<DataSingleton>.Instance.tieneLaserbot = data.tieneLaserbot == 1 ? true : false;
-        Singleton<DataSingleton>.Instance.tieneDrone = data.tieneDrone == 1 ? true : false;
-        Singleton<DataSingleton>.Instance.tienePerrobot = data.tienePerrobot == 1 ? true : false;
+        Singleton<DataSingleton>.Instance.tieneExplorador = data.tieneExplorador == 1;
+        Singleton<DataSingleton>.Instance.tieneLaserbot = data.tieneLaserbot == 1;
+        Singleton<DataSingleton>.Instance.tieneDrone = data.tieneDrone == 1;
+        Singleton<DataSingleton>.Instance.tienePerrobot = data.tienePerrobot == 1;
         Singleton<DataSingleton>.Instance.posX = data.posX;
         Singleton<DataSingleton>.Instance.posY = data.posY;
         Singleton<DataSingleton>.Instance.posZ = data.posZ;

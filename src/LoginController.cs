@@ -119,10 +119,10 @@ public class LoginController : MonoBehaviour
                                 DataSingleton.Instance.institucion = data["institution"].Value;
                                 // Any positive value counts as owned; zero or negative means not
                                 // owned.
-                                DataSingleton.Instance.tieneExplorador = (data["has_explorador"].AsInt > 0) ? true : false;
-                                DataSingleton.Instance.tieneLaserbot = (data["has_laserbot"].AsInt > 0) ? true : false;
-                                DataSingleton.Instance.tieneDrone = (data["has_drone"].AsInt > 0) ? true : false;
-                                DataSingleton.Instance.tienePerrobot = (data["has_perrobot"].AsInt > 0) ? true : false;
+                                DataSingleton.Instance.tieneExplorador = data["has_explorador"].AsInt > 0;
+                                DataSingleton.Instance.tieneLaserbot = data["has_laserbot"].AsInt > 0;
+                                DataSingleton.Instance.tieneDrone = data["has_drone"].AsInt > 0;
+                                DataSingleton.Instance.tienePerrobot = data["has_perrobot"].AsInt > 0;
                                 // Fresh dictionaries on every successful login, so the Add calls
                                 // below never collide with keys from an earlier session.
                                 DataSingleton.Instance.progresoEscenarios = new Dictionary<string, int>();
