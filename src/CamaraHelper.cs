@@ -65,7 +65,7 @@ public class CamaraHelper : MonoBehaviour
     {
         List<GameObject> casilleros = new List<GameObject>();
         // Collects the children of the "Casilleros" sibling of the main camera.
-        foreach(Transform t in camaraPrincipal.transform.parent.Find("Casilleros").transform)
+        foreach(Transform t in camaraPrincipal.transform.parent.Find("Casilleros"))
         {
             casilleros.Add(t.gameObject);
         }

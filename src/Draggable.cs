@@ -156,11 +156,11 @@ public class Draggable : MonoBehaviour, IBeginDragHandler, IDragHandler, IEndDra
                 while(!isDone && indexSentenciaActual >= 0)
                 {
                    
-                    if(this.transform.parent.transform.GetChild(indexSentenciaActual).transform.transform.tag == "sentenciaEstructura")
+                    if(this.transform.parent.GetChild(indexSentenciaActual).tag == "sentenciaEstructura")
                     {
                         isDone = true;
 
-                        GameObject nuevaCondicion = this.transform.parent.transform.GetChild(indexSentenciaActual).Find("condicion").gameObject;
+                        GameObject nuevaCondicion = this.transform.parent.GetChild(indexSentenciaActual).Find("condicion").gameObject;
                         nuevaCondicion.SetActive(true);
 
                         nuevaCondicion.transform.Find("nombre").GetComponent<Text>().text = this.transform.Find("nombre").GetComponent<Text>().text;

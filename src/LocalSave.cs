@@ -128,10 +128,10 @@ public class LocalSave : Singleton<LocalSave> {
         // Four slots per scenario in the order e, l, d, p: c = 8 gives scenario3e, scenario3l,
         // scenario3d and scenario3p from slots 8 to 11, covering 10 scenarios.
         for(int c = 0; c < 40; c+=4) {
-            Singleton<DataSingleton>.Instance.progresoEscenarios.Add("scenario" + (Mathf.FloorToInt(c/4)+1).ToString() + "e", data.progresoEscenarios[c]);
-            Singleton<DataSingleton>.Instance.progresoEscenarios.Add("scenario" + (Mathf.FloorToInt(c/4)+1).ToString() + "l", data.progresoEscenarios[c+1]);
-            Singleton<DataSingleton>.Instance.progresoEscenarios.Add("scenario" + (Mathf.FloorToInt(c/4)+1).ToString() + "d", data.progresoEscenarios[c+2]);
-            Singleton<DataSingleton>.Instance.progresoEscenarios.Add("scenario" + (Mathf.FloorToInt(c/4)+1).ToString() + "p", data.progresoEscenarios[c+3]);
+            Singleton<DataSingleton>.Instance.progresoEscenarios.Add("scenario" + (c/4+1).ToString() + "e", data.progresoEscenarios[c]);
+            Singleton<DataSingleton>.Instance.progresoEscenarios.Add("scenario" + (c/4+1).ToString() + "l", data.progresoEscenarios[c+1]);
+            Singleton<DataSingleton>.Instance.progresoEscenarios.Add("scenario" + (c/4+1).ToString() + "d", data.progresoEscenarios[c+2]);
+            Singleton<DataSingleton>.Instance.progresoEscenarios.Add("scenario" + (c/4+1).ToString() + "p", data.progresoEscenarios[c+3]);
         }
 
         Singleton<DataSingleton>.Instance.progresoMisiones = new Dictionary<string, int>();

@@ -60,13 +60,13 @@ public class Menu : MonoBehaviour {
     public void abrirSubmenuMisiones(){
         // Old buttons are destroyed before rebuilding so repeated opening does not stack
         // duplicates; Destroy takes effect at end of frame.
-        foreach (Transform child in submenu.transform.Find("Submenu").Find("Contenedor").Find("Panel").transform) {
+        foreach (Transform child in submenu.transform.Find("Submenu").Find("Contenedor").Find("Panel")) {
             Destroy(child.gameObject);
         }
         GameObject boton;
         for (int i = 0; i < misiones.Count; i++){
             boton = Instantiate(prefabMisionBoton);
-            boton.transform.SetParent(submenu.transform.Find("Submenu").Find("Contenedor").Find("Panel").transform);
+            boton.transform.SetParent(submenu.transform.Find("Submenu").Find("Contenedor").Find("Panel"));
             boton.GetComponent<BotonSubmenu>().id = misiones[i];
             boton.GetComponent<BotonSubmenu>().menu = this.gameObject;
             boton.GetComponent<BotonSubmenu>().metodo = "verMision";
@@ -105,13 +105,13 @@ public class Menu : MonoBehaviour {
         submenuCerrado = false;
     }
 	public void abrirSubmenuEscenarios(){
-        foreach (Transform child in submenu.transform.Find("Submenu").Find("Contenedor").Find("Panel").transform) {
+        foreach (Transform child in submenu.transform.Find("Submenu").Find("Contenedor").Find("Panel")) {
             Destroy(child.gameObject);
         }
         GameObject boton;
         for (int i = 0; i < escenarios.Count; i++){
             boton = Instantiate(prefabEscenarioBoton);
-            boton.transform.SetParent(submenu.transform.Find("Submenu").Find("Contenedor").Find("Panel").transform);
+            boton.transform.SetParent(submenu.transform.Find("Submenu").Find("Contenedor").Find("Panel"));
             boton.GetComponent<BotonSubmenu>().id = escenarios[i];
             boton.GetComponent<BotonSubmenu>().menu = this.gameObject;
             boton.GetComponent<BotonSubmenu>().metodo = "verEscenario";
@@ -131,11 +131,11 @@ public class Menu : MonoBehaviour {
         submenuCerrado = false;
     }
     public void verEscenario(int id){
-        foreach (Transform child in submenuInfo.transform.Find("Submenu").Find("Contenedor").Find("Panel").transform) {
+        foreach (Transform child in submenuInfo.transform.Find("Submenu").Find("Contenedor").Find("Panel")) {
             Destroy(child.gameObject);
         }
         GameObject s = Instantiate(prefabEscenarioInfo);
-        s.transform.SetParent(submenuInfo.transform.Find("Submenu").Find("Contenedor").Find("Panel").transform);
+        s.transform.SetParent(submenuInfo.transform.Find("Submenu").Find("Contenedor").Find("Panel"));
         s.transform.Find("Descripcion").GetComponent<Text>().text =
             Singleton<I18n>.Instance.getString(SimpleJSON.JSON.Parse(Singleton<EscenariosSingleton>.Instance.escenarios[id])["descripcion"]);
         var listaEstadoEscenario = new List<int>();
@@ -154,11 +154,11 @@ public class Menu : MonoBehaviour {
         submenuInfoCerrado = false;
     }
     public void verMision(int id){
-        foreach (Transform child in submenuInfo.transform.Find("Submenu").Find("Contenedor").Find("Panel").transform) {
+        foreach (Transform child in submenuInfo.transform.Find("Submenu").Find("Contenedor").Find("Panel")) {
             Destroy(child.gameObject);
         }
         GameObject s = Instantiate(prefabMisionInfo);
-        s.transform.SetParent(submenuInfo.transform.Find("Submenu").Find("Contenedor").Find("Panel").transform);
+        s.transform.SetParent(submenuInfo.transform.Find("Submenu").Find("Contenedor").Find("Panel"));
         s.transform.Find("Descripcion").GetComponent<Text>().text = Singleton<MisionesSingleton>.Instance.misiones[id].descripcion; 
         submenuInfo.transform.Find("Titulo").GetComponent<Text>().text = Singleton<MisionesSingleton>.Instance.misiones[id].nombre;
         if(submenuInfoCerrado){

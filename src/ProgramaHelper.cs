@@ -189,9 +189,9 @@ public class ProgramaHelper : MonoBehaviour
         // Scrolls only when the block is less than 30 units above the panel's parent. For example,
         // step 4 of 8 gives 0.5, then 1-0.5-(0.5*0.25)=0.375, which puts the view a quarter of the
         // way past the block.
-        if (this.programaUI.transform.GetChild(punto-1).transform.position.y < this.programaUI.transform.parent.position.y+30)
+        if (this.programaUI.transform.GetChild(punto-1).position.y < this.programaUI.transform.parent.position.y+30)
         {
-            float auxiliar = ((float)punto)/((float)cantInstrucciones);
+            float auxiliar = (float)punto/cantInstrucciones;
 
             this.programaUI.transform.parent.GetComponent<ScrollRect>().verticalNormalizedPosition = 1-auxiliar - (1-auxiliar)*0.25f;
         }
@@ -234,7 +234,7 @@ public class ProgramaHelper : MonoBehaviour
         this.botonSalir.GetComponent<Image>().color = colorButton;
 
         // The Stop button is shown only while a program runs.
-        this.botonParar.gameObject.SetActive(false);
+        this.botonParar.SetActive(false);
 
         foreach (Transform instruccion in this.instruccionesUI.transform)
         {
@@ -286,7 +286,7 @@ public class ProgramaHelper : MonoBehaviour
         colorButton.a = 0.2f;
         this.botonSalir.GetComponent<Image>().color = colorButton;
 
-        this.botonParar.gameObject.SetActive(true);
+        this.botonParar.SetActive(true);
 
         foreach (Transform instruccion in this.instruccionesUI.transform)
         {

@@ -263,7 +263,7 @@ public class RobotSeleccionHelper : MonoBehaviour
 
         if(sentencia is Instruccion)
         {
-            ParteInstruccion = Instantiate(prefabInstruccion, transform.position, transform.rotation) as GameObject;
+            ParteInstruccion = Instantiate(prefabInstruccion, transform.position, transform.rotation);
             ParteInstruccion.transform.SetParent(instruccionesPanelUI.transform);
             // Reparenting under a UI layout can change the scale, so it is put back to 1.
             ParteInstruccion.transform.localScale = Vector3.one;
@@ -276,7 +276,7 @@ public class RobotSeleccionHelper : MonoBehaviour
 
         else if(sentencia is Condicion)
         {
-            ParteInstruccion = Instantiate(prefabCondicion, transform.position, transform.rotation) as GameObject;
+            ParteInstruccion = Instantiate(prefabCondicion, transform.position, transform.rotation);
             ParteInstruccion.transform.SetParent(instruccionesPanelUI.transform);
             ParteInstruccion.transform.localScale = Vector3.one;
             ParteInstruccion.GetComponentInChildren<Text>().text = Singleton<I18n>.Instance.getString(sentencia.getNombre());

@@ -95,7 +95,7 @@ public class TutorialesHelper : MonoBehaviour
 			tut.GetComponent<RectTransform>().offsetMin = new Vector2(0, 0);
 			tut.GetComponent<RectTransform>().offsetMax = new Vector2(0, 0);
 			// All start hidden; only the first one is shown below.
-			tut.gameObject.SetActive(false);
+			tut.SetActive(false);
             tutoriales.Add(tut);
         }
 
@@ -145,7 +145,7 @@ public class TutorialesHelper : MonoBehaviour
 
         // Destroys by walking the panel's hierarchy path, not the list, so this path should lead
         // to the same object as contenedorTutoriales.
-        foreach (Transform tut in panelTutoriales.transform.Find("Panel Tutoriales").Find("Tutoriales").transform)
+        foreach (Transform tut in panelTutoriales.transform.Find("Panel Tutoriales").Find("Tutoriales"))
         {
             Destroy(tut.gameObject);
         }
@@ -299,7 +299,7 @@ public class TutorialesHelper : MonoBehaviour
         tut.transform.SetParent(contenedorTutoriales.transform);
 		tut.GetComponent<RectTransform>().offsetMin = new Vector2(0, 0);
 		tut.GetComponent<RectTransform>().offsetMax = new Vector2(0, 0);
-		tut.gameObject.SetActive(true);
+		tut.SetActive(true);
         tut.transform.Find("placas").Find("Placa1").gameObject.SetActive(true);
         tutoriales.Add(tut);
         botonAnterior.GetComponent<Button>().enabled = false;
