@@ -70,7 +70,7 @@ public class CamaraHelper : MonoBehaviour
             casilleros.Add(t.gameObject);
         }
 
-        Vector3 triunion = new Vector3(0,0,0);
+        Vector3 triunion = Vector3.zero;
         float cantidad = 0;
 
         foreach(GameObject go in casilleros)

@@ -45,12 +45,12 @@ public class CamaraModel : MonoBehaviour
             if(posicionInicial.x > mousePosition.x)
             {
                 posicionInicial = mousePosition;
-                this.transform.RotateAround(centroRotacion,new Vector3(0,1,0),-5f);
+                this.transform.RotateAround(centroRotacion,Vector3.up,-5f);
             }
             else if(posicionInicial.x<mousePosition.x)
             {
                 posicionInicial = mousePosition;
-                this.transform.RotateAround(centroRotacion,new Vector3(0,1,0),5f);
+                this.transform.RotateAround(centroRotacion,Vector3.up,5f);
             }
         }
     }

@@ -9,7 +9,7 @@ public class CasilleroPared : Casillero
 
     public CasilleroPared(Punto punto, GameObject prefab, GameObject padre)
     {
-        componenteGrafico = GameObject.Instantiate(prefab, new Vector3(punto.getX(), -0.2f, punto.getY()), Quaternion.Euler(0f, 0f, 0f));
+        componenteGrafico = GameObject.Instantiate(prefab, new Vector3(punto.getX(), -0.2f, punto.getY()), Quaternion.identity);
         componenteGrafico.transform.SetParent(padre.transform);
     }
 

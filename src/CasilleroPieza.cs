@@ -11,7 +11,7 @@ public class CasilleroPieza : Casillero
 
     public CasilleroPieza(Punto punto, GameObject prefab, GameObject padre)
     {
-        componenteGrafico = GameObject.Instantiate(prefab, new Vector3(punto.getX(), -0.2f, punto.getY()), Quaternion.Euler(0f, 0f, 0f));
+        componenteGrafico = GameObject.Instantiate(prefab, new Vector3(punto.getX(), -0.2f, punto.getY()), Quaternion.identity);
         componenteGrafico.transform.SetParent(padre.transform);
         // The upper bound is exclusive, so rand is 1, 2 or 3.
         int rand = Random.Range(1, 4);

@@ -13,7 +13,7 @@ public class CasilleroTierra : Casillero
     private GameObject feedbackHelper;
     public CasilleroTierra(Punto punto, GameObject prefab, GameObject padre, GameObject feedbackh)
     {
-        componenteGrafico = GameObject.Instantiate(prefab, new Vector3(punto.getX(), -0.2f, punto.getY()), Quaternion.Euler(0f, 0f, 0f));
+        componenteGrafico = GameObject.Instantiate(prefab, new Vector3(punto.getX(), -0.2f, punto.getY()), Quaternion.identity);
         componenteGrafico.transform.SetParent(padre.transform);
         pieza = false;
         cantTierra = Random.Range(1, 6); //la cantidad de tierra va a ser un número entre 1 y 5

@@ -33,7 +33,7 @@ public class Condicion : Sentencia
     /// </summary>
     public void agregarComoDisponible()
     {
-        GameObject sentencia = GameObject.Instantiate(prefab, new Vector3(0, 0, 0), Quaternion.identity);
+        GameObject sentencia = GameObject.Instantiate(prefab, Vector3.zero, Quaternion.identity);
         sentencia.transform.SetParent(instruccionesDisponiblesUI.transform);
         // The block's name is also its translation key for the label.
         sentencia.GetComponentInChildren<Text>().text = Singleton<I18n>.Instance.getString(this.getNombre());

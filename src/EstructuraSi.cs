@@ -41,7 +41,7 @@ public class EstructuraSi:EstructuraControl
     /// </summary>
     public void agregarComoDisponible() //Para mostrar las instrucciones disponibles para programar
     {
-        GameObject prefabInstrucciones = MonoBehaviour.Instantiate(this.prefab, new Vector3(0, 0, 0), Quaternion.identity); //Instancio el prefab (cargado desde escenario)
+        GameObject prefabInstrucciones = MonoBehaviour.Instantiate(this.prefab, Vector3.zero, Quaternion.identity); //Instancio el prefab (cargado desde escenario)
 
         prefabInstrucciones.transform.SetParent(this.instruccionesDisponiblesUI.transform);
         prefabInstrucciones.GetComponentInChildren<Text>().text = I18n.Instance.getString(this.getNombre());

@@ -47,43 +47,43 @@ public class TutorialesHelper : MonoBehaviour
             switch (item)
             {
                 case "inicial":
-                    tut = Instantiate(prefabTutorialObjetivo, new Vector3(0, 0, 0), Quaternion.identity);
+                    tut = Instantiate(prefabTutorialObjetivo, Vector3.zero, Quaternion.identity);
                     break;
                 case "pieza":
-					tut = Instantiate(prefabTutorialCasilleroPieza, new Vector3(0, 0, 0), Quaternion.identity);
+					tut = Instantiate(prefabTutorialCasilleroPieza, Vector3.zero, Quaternion.identity);
                     break;
                 case "pared":
-					tut = Instantiate(prefabTutorialCasilleroPared, new Vector3(0, 0, 0), Quaternion.identity);
+					tut = Instantiate(prefabTutorialCasilleroPared, Vector3.zero, Quaternion.identity);
                     break;
                 case "agua":
-					tut = Instantiate(prefabTutorialCasilleroAgua, new Vector3(0, 0, 0), Quaternion.identity);
+					tut = Instantiate(prefabTutorialCasilleroAgua, Vector3.zero, Quaternion.identity);
                     break;
                 case "cofre":
-					tut = Instantiate(prefabTutorialCasilleroCofre, new Vector3(0, 0, 0), Quaternion.identity);
+					tut = Instantiate(prefabTutorialCasilleroCofre, Vector3.zero, Quaternion.identity);
                     break;
                 case "tierra":
-					tut = Instantiate(prefabTutorialCasilleroTierra, new Vector3(0, 0, 0), Quaternion.identity);
+					tut = Instantiate(prefabTutorialCasilleroTierra, Vector3.zero, Quaternion.identity);
                     break;
                 case "explorador":
-					tut = Instantiate(prefabTutorialRobotExplorador, new Vector3(0, 0, 0), Quaternion.identity);
+					tut = Instantiate(prefabTutorialRobotExplorador, Vector3.zero, Quaternion.identity);
                     break;
                 case "laserbot":
-					tut = Instantiate(prefabTutorialRobotLaserbot, new Vector3(0, 0, 0), Quaternion.identity);
+					tut = Instantiate(prefabTutorialRobotLaserbot, Vector3.zero, Quaternion.identity);
                     break;
                 case "drone":
-					tut = Instantiate(prefabTutorialRobotDrone, new Vector3(0, 0, 0), Quaternion.identity);
+					tut = Instantiate(prefabTutorialRobotDrone, Vector3.zero, Quaternion.identity);
                     break;
                 case "perrobot":
-					tut = Instantiate(prefabTutorialRobotPerrobot, new Vector3(0, 0, 0), Quaternion.identity);
+					tut = Instantiate(prefabTutorialRobotPerrobot, Vector3.zero, Quaternion.identity);
                     break;
                 case "si":
-					tut = Instantiate(prefabTutorialEstructuraSi, new Vector3(0, 0, 0), Quaternion.identity);
+					tut = Instantiate(prefabTutorialEstructuraSi, Vector3.zero, Quaternion.identity);
                     break;
                 case "repetir":
-					tut = Instantiate(prefabTutorialEstructuraRepetir, new Vector3(0, 0, 0), Quaternion.identity);
+					tut = Instantiate(prefabTutorialEstructuraRepetir, Vector3.zero, Quaternion.identity);
                     break;
                 case "mientras":
-					tut = Instantiate(prefabTutorialEstructuraMientras, new Vector3(0, 0, 0), Quaternion.identity);
+					tut = Instantiate(prefabTutorialEstructuraMientras, Vector3.zero, Quaternion.identity);
                     break;
                 // An unknown name leaves tut holding the previous prefab instance (or null on the
                 // first item), so the lines below would re-add or fail on it.
@@ -92,8 +92,8 @@ public class TutorialesHelper : MonoBehaviour
             }
             tut.transform.SetParent(contenedorTutoriales.transform);
 			// Zero offsets stretch the instance to fill the container's rect.
-			tut.GetComponent<RectTransform>().offsetMin = new Vector2(0, 0);
-			tut.GetComponent<RectTransform>().offsetMax = new Vector2(0, 0);
+			tut.GetComponent<RectTransform>().offsetMin = Vector2.zero;
+			tut.GetComponent<RectTransform>().offsetMax = Vector2.zero;
 			// All start hidden; only the first one is shown below.
 			tut.SetActive(false);
             tutoriales.Add(tut);
@@ -254,51 +254,51 @@ public class TutorialesHelper : MonoBehaviour
         switch (nombre)
         {
             case "inicial":
-				tut = Instantiate(prefabTutorialObjetivo, new Vector3(0, 0, 0), Quaternion.identity);
+				tut = Instantiate(prefabTutorialObjetivo, Vector3.zero, Quaternion.identity);
                 break;
             case "pieza":
-				tut = Instantiate(prefabTutorialCasilleroPieza, new Vector3(0, 0, 0), Quaternion.identity);
+				tut = Instantiate(prefabTutorialCasilleroPieza, Vector3.zero, Quaternion.identity);
                 break;
             case "pared":
-				tut = Instantiate(prefabTutorialCasilleroPared, new Vector3(0, 0, 0), Quaternion.identity);
+				tut = Instantiate(prefabTutorialCasilleroPared, Vector3.zero, Quaternion.identity);
                 break;
             case "agua":
-				tut = Instantiate(prefabTutorialCasilleroAgua, new Vector3(0, 0, 0), Quaternion.identity);
+				tut = Instantiate(prefabTutorialCasilleroAgua, Vector3.zero, Quaternion.identity);
                 break;
             case "cofre":
-				tut = Instantiate(prefabTutorialCasilleroCofre, new Vector3(0, 0, 0), Quaternion.identity);
+				tut = Instantiate(prefabTutorialCasilleroCofre, Vector3.zero, Quaternion.identity);
                 break;
             case "tierra":
-				tut = Instantiate(prefabTutorialCasilleroTierra, new Vector3(0, 0, 0), Quaternion.identity);
+				tut = Instantiate(prefabTutorialCasilleroTierra, Vector3.zero, Quaternion.identity);
                 break;
             case "explorador":
-				tut = Instantiate(prefabTutorialRobotExplorador, new Vector3(0, 0, 0), Quaternion.identity);
+				tut = Instantiate(prefabTutorialRobotExplorador, Vector3.zero, Quaternion.identity);
                 break;
             case "laserbot":
-				tut = Instantiate(prefabTutorialRobotLaserbot, new Vector3(0, 0, 0), Quaternion.identity);
+				tut = Instantiate(prefabTutorialRobotLaserbot, Vector3.zero, Quaternion.identity);
                 break;
             case "drone":
-				tut = Instantiate(prefabTutorialRobotDrone, new Vector3(0, 0, 0), Quaternion.identity);
+				tut = Instantiate(prefabTutorialRobotDrone, Vector3.zero, Quaternion.identity);
                 break;
             case "perrobot":
-				tut = Instantiate(prefabTutorialRobotPerrobot, new Vector3(0, 0, 0), Quaternion.identity);
+				tut = Instantiate(prefabTutorialRobotPerrobot, Vector3.zero, Quaternion.identity);
                 break;
             case "si":
-				tut = Instantiate(prefabTutorialEstructuraSi, new Vector3(0, 0, 0), Quaternion.identity);
+				tut = Instantiate(prefabTutorialEstructuraSi, Vector3.zero, Quaternion.identity);
                 break;
             case "repetir":
-				tut = Instantiate(prefabTutorialEstructuraRepetir, new Vector3(0, 0, 0), Quaternion.identity);
+				tut = Instantiate(prefabTutorialEstructuraRepetir, Vector3.zero, Quaternion.identity);
                 break;
             case "mientras":
-				tut = Instantiate(prefabTutorialEstructuraMientras, new Vector3(0, 0, 0), Quaternion.identity);
+				tut = Instantiate(prefabTutorialEstructuraMientras, Vector3.zero, Quaternion.identity);
                 break;
             // An unknown name leaves tut null and the next line fails.
             default:
                 break;
         }
         tut.transform.SetParent(contenedorTutoriales.transform);
-		tut.GetComponent<RectTransform>().offsetMin = new Vector2(0, 0);
-		tut.GetComponent<RectTransform>().offsetMax = new Vector2(0, 0);
+		tut.GetComponent<RectTransform>().offsetMin = Vector2.zero;
+		tut.GetComponent<RectTransform>().offsetMax = Vector2.zero;
 		tut.SetActive(true);
         tut.transform.Find("placas").Find("Placa1").gameObject.SetActive(true);
         tutoriales.Add(tut);
