@@ -45,7 +45,7 @@ public class CalcularPuntaje : MonoBehaviour
         // + 5 × 500 = 17500.
         for(int x = 1; x <= 5; x++)
         {
-            if (Singleton<DataSingleton>.Instance.progresoMisiones["quest" + x.ToString()] == 3)
+            if (Singleton<DataSingleton>.Instance.progresoMisiones["quest" + x.ToString()] == (int)MisionesSingleton.ProgresoMision.TERMINADA)
             {
                 puntos += 500;
             }

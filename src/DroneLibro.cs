@@ -15,7 +15,7 @@ public class DroneLibro : MonoBehaviour {
     /// </summary>
     public string pedirAccion()
     {
-        if (Singleton<DataSingleton>.Instance.progresoMisiones["quest" + idMision] >= 1)
+        if (Singleton<DataSingleton>.Instance.progresoMisiones["quest" + idMision] >= (int)MisionesSingleton.ProgresoMision.TOMADA_SIN_OBJETIVOS)
         {
             return Singleton<I18n>.Instance.getString("PLANETAS_NPC_INSPECCIONAR");
         }
@@ -46,8 +46,8 @@ public class DroneLibro : MonoBehaviour {
 	/// changes nothing.
 	/// </summary>
 	public void actualizarProgreso(){
-		if(Singleton<DataSingleton>.Instance.progresoMisiones["quest" + idMision] == 1){
-			Singleton<DataSingleton>.Instance.progresoMisiones["quest" + idMision] = 2;
+		if(Singleton<DataSingleton>.Instance.progresoMisiones["quest" + idMision] == (int)MisionesSingleton.ProgresoMision.TOMADA_SIN_OBJETIVOS){
+			Singleton<DataSingleton>.Instance.progresoMisiones["quest" + idMision] = (int)MisionesSingleton.ProgresoMision.TOMADA_CON_OBJETIVOS;
 			if(Singleton<DataSingleton>.Instance.modoOffline){
 				Singleton<EventManager>.Instance.TriggerEvent(EventManager.Events.GUARDAR_LOCAL);
 			} else {

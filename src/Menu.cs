@@ -73,8 +73,8 @@ public class Menu : MonoBehaviour {
             boton.transform.Find("Titulo").GetComponent<Text>().text = Singleton<MisionesSingleton>.Instance.misiones[misiones[i]].nombre;
             // Progress 0 means not taken: the button is disabled and faded to alpha 0.2. 3 shows
             // finished, any other value above 0 in progress.
-            if(Singleton<DataSingleton>.Instance.progresoMisiones["quest" + misiones[i].ToString()] > 0){
-                if(Singleton<DataSingleton>.Instance.progresoMisiones["quest" + misiones[i].ToString()] == 3){
+            if(Singleton<DataSingleton>.Instance.progresoMisiones["quest" + misiones[i].ToString()] > (int)MisionesSingleton.ProgresoMision.NO_TOMADA){
+                if(Singleton<DataSingleton>.Instance.progresoMisiones["quest" + misiones[i].ToString()] == (int)MisionesSingleton.ProgresoMision.TERMINADA){
                     boton.transform.Find("Estado").GetComponent<Text>().text = Singleton<I18n>.Instance.getString("PLANETAS_MENU_ESTADO_MISION_TERMINADA");
                 } else {
                     boton.transform.Find("Estado").GetComponent<Text>().text = Singleton<I18n>.Instance.getString("PLANETAS_MENU_ESTADO_MISION_EN_PROGRESO");

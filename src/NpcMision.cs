@@ -93,7 +93,7 @@ public class NpcMision : MonoBehaviour {
 		int estado = Singleton<DataSingleton>.Instance.progresoMisiones["quest" + idMision];
 		// The sign shows when the player has something to do here: quest not taken (0) or
 		// objectives gathered (2).
-		if(estado == 0 || estado == 2){
+		if(estado == (int)MisionesSingleton.ProgresoMision.NO_TOMADA || estado == (int)MisionesSingleton.ProgresoMision.TOMADA_CON_OBJETIVOS){
 			signo.SetActive(true);
 		} else {
 			signo.SetActive(false);

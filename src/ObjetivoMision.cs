@@ -12,7 +12,7 @@ public class ObjetivoMision : MonoBehaviour {
     /// </summary>
     public string pedirAccion()
     {
-        if (Singleton<DataSingleton>.Instance.progresoMisiones["quest" + idMision] >= 1)
+        if (Singleton<DataSingleton>.Instance.progresoMisiones["quest" + idMision] >= (int)MisionesSingleton.ProgresoMision.TOMADA_SIN_OBJETIVOS)
         {
             return Singleton<I18n>.Instance.getString("PLANETAS_NPC_INSPECCIONAR");
         }
@@ -28,8 +28,8 @@ public class ObjetivoMision : MonoBehaviour {
 
 	public void actualizarProgreso(){
 		// Advances only from 1 to 2, so repeat inspections do not save again.
-		if(Singleton<DataSingleton>.Instance.progresoMisiones["quest" + idMision] == 1){
-			Singleton<DataSingleton>.Instance.progresoMisiones["quest" + idMision] = 2;
+		if(Singleton<DataSingleton>.Instance.progresoMisiones["quest" + idMision] == (int)MisionesSingleton.ProgresoMision.TOMADA_SIN_OBJETIVOS){
+			Singleton<DataSingleton>.Instance.progresoMisiones["quest" + idMision] = (int)MisionesSingleton.ProgresoMision.TOMADA_CON_OBJETIVOS;
 			if(Singleton<DataSingleton>.Instance.modoOffline){
 				Singleton<EventManager>.Instance.TriggerEvent(EventManager.Events.GUARDAR_LOCAL);
 			} else {

@@ -50,20 +50,20 @@ public class PiratasMision : MonoBehaviour
 		// animation stays triggered.
 		switch(Singleton<DataSingleton>.Instance.progresoMisiones["quest" + idMision])
 		{
-			case 0:
+			case (int)MisionesSingleton.ProgresoMision.NO_TOMADA:
 				dialogos.GetComponent<Dialogos>().iniciarDialogos(mision.dialogosMisionNoTomada, delegate(){
 					// Progress moves to 1 only after the dialogue closes, so quitting mid-dialogue
 					// leaves the mission untaken.
-					actualizarProgreso(1);
+					actualizarProgreso((int)MisionesSingleton.ProgresoMision.TOMADA_SIN_OBJETIVOS);
 					GetComponent<Animator>().SetTrigger("Idle");
 				});
 				break;
-			case 1:
+			case (int)MisionesSingleton.ProgresoMision.TOMADA_SIN_OBJETIVOS:
 				dialogos.GetComponent<Dialogos>().iniciarDialogos(mision.dialogosMisionTomadaSinObjetivo, delegate(){
 					GetComponent<Animator>().SetTrigger("Idle");
 				});
 				break;
-			case 2:
+			case (int)MisionesSingleton.ProgresoMision.TOMADA_CON_OBJETIVOS:
 				// The delegate is kept in a field and handed to the quiz, which calls
 				// procesarRespuesta once the last question is answered.
 				pmd = new PreguntaMisionDelegate(procesarRespuesta);
@@ -71,7 +71,7 @@ public class PiratasMision : MonoBehaviour
 					preguntas.GetComponent<Preguntas>().iniciarPreguntas(mision.preguntas, pmd);
 				});
 				break;
-			case 3:
+			case (int)MisionesSingleton.ProgresoMision.TERMINADA:
 				dialogos.GetComponent<Dialogos>().iniciarDialogos(mision.dialogosMisionFinalizada, delegate(){
 					GetComponent<Animator>().SetTrigger("Idle");
 				});
@@ -88,7 +88,7 @@ public class PiratasMision : MonoBehaviour
 			dialogos.GetComponent<Dialogos>().iniciarDialogos(mision.dialogosPostPreguntasExitosas, delegate(){
 				// Progress moves to 3 before the ending coroutine loads the next scene, so the
 				// completion save has started by then.
-				actualizarProgreso(3);
+				actualizarProgreso((int)MisionesSingleton.ProgresoMision.TERMINADA);
 				GetComponent<Animator>().SetTrigger("Idle");
 				StartCoroutine("finalizar");
 			});
@@ -139,7 +139,7 @@ public class PiratasMision : MonoBehaviour
 		int estado = Singleton<DataSingleton>.Instance.progresoMisiones["quest" + idMision];
 		// The marker shows only while the NPC has something new to offer: an untaken mission (0)
 		// or questions ready (2).
-		if(estado == 0 || estado == 2)
+		if(estado == (int)MisionesSingleton.ProgresoMision.NO_TOMADA || estado == (int)MisionesSingleton.ProgresoMision.TOMADA_CON_OBJETIVOS)
 		{
 			signo.SetActive(true);
 		}
