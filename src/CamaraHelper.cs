@@ -70,18 +70,18 @@ public class CamaraHelper : MonoBehaviour
             casilleros.Add(t.gameObject);
         }
 
-        Vector3 triunion = Vector3.zero;
+        Vector3 suma = Vector3.zero;
         float cantidad = 0;
 
         foreach(GameObject go in casilleros)
         {
-            triunion += go.transform.position;
+            suma += go.transform.position;
             cantidad++;
         }
 
         // The center is the mean of the cell positions. For example, (0,0,0) and (2,0,4) give
         // (1,0,2).
-        Vector3 centro = triunion/cantidad;
+        Vector3 centro = suma/cantidad;
         camaraPrincipal.GetComponent<CamaraModel>().centroRotacion = centro;
     }
 

@@ -34,8 +34,7 @@ public class PlanetaHelper : MonoBehaviour
 
         List<Dialogo> lda = new List<Dialogo>();
 
-        Dialogo d;
-        d = new Dialogo();
+        Dialogo d = new Dialogo();
         d.mensaje = Singleton<I18n>.Instance.getString(dialogoInicial);
         d.respuesta = Singleton<I18n>.Instance.getString(respuestaInicial);
 
