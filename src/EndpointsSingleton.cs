@@ -80,7 +80,7 @@ public class EndpointsSingleton : Singleton<EndpointsSingleton>
         // Empty text is treated as no answer from the server.
         if (www.text != string.Empty)
         {
-            JSONNode response = SimpleJSON.JSON.Parse(www.text);
+            JSONNode response = JSON.Parse(www.text);
             switch (response["response_status"].Value)
             {
                 case "success":
@@ -156,7 +156,7 @@ public class EndpointsSingleton : Singleton<EndpointsSingleton>
                             yield return wwwLogin;
                             if (wwwLogin.text != string.Empty)
                             {
-                                JSONNode responseLogin = SimpleJSON.JSON.Parse(wwwLogin.text);
+                                JSONNode responseLogin = JSON.Parse(wwwLogin.text);
                                 switch (responseLogin["response_status"].Value)
                                 {
                                     case "success":
@@ -172,7 +172,7 @@ public class EndpointsSingleton : Singleton<EndpointsSingleton>
 
                                         if (wwwReintento.text != string.Empty)
                                         {
-                                            JSONNode responseReintento = SimpleJSON.JSON.Parse(wwwReintento.text);
+                                            JSONNode responseReintento = JSON.Parse(wwwReintento.text);
                                             switch (responseReintento["response_status"].Value)
                                             {
                                                 case "success":
@@ -344,7 +344,7 @@ public class EndpointsSingleton : Singleton<EndpointsSingleton>
         yield return www;
         if (www.text != string.Empty)
         {
-            JSONNode response = SimpleJSON.JSON.Parse(www.text);
+            JSONNode response = JSON.Parse(www.text);
             switch (response["response_status"].Value)
             {
                 case "success":
@@ -368,7 +368,7 @@ public class EndpointsSingleton : Singleton<EndpointsSingleton>
                             yield return wwwLogin;
                             if (wwwLogin.text != string.Empty)
                             {
-                                JSONNode responseLogin = SimpleJSON.JSON.Parse(wwwLogin.text);
+                                JSONNode responseLogin = JSON.Parse(wwwLogin.text);
                                 switch (responseLogin["response_status"].Value)
                                 {
                                     case "success":
@@ -384,7 +384,7 @@ public class EndpointsSingleton : Singleton<EndpointsSingleton>
 
                                         if (wwwReintento.text != string.Empty)
                                         {
-                                            JSONNode responseReintento = SimpleJSON.JSON.Parse(wwwReintento.text);
+                                            JSONNode responseReintento = JSON.Parse(wwwReintento.text);
                                             switch (responseReintento["response_status"].Value)
                                             {
                                                 case "success":

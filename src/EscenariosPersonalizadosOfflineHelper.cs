@@ -45,8 +45,8 @@ public class EscenariosPersonalizadosOfflineHelper : MonoBehaviour
         foreach (FileInfo file in info)
         {
             // The extension check is case-sensitive, so a file ending in ".SCENARIO" is skipped.
-            if (System.IO.File.Exists(file.FullName) && file.Extension == ".scenario") {
-                JSONNode jsonEscenario = JSON.Parse(System.IO.File.ReadAllText(file.FullName));
+            if (File.Exists(file.FullName) && file.Extension == ".scenario") {
+                JSONNode jsonEscenario = JSON.Parse(File.ReadAllText(file.FullName));
                 GameObject o = Instantiate(prefabItemListado);
                 o.transform.Find("Nombre").GetComponent<Text>().text = jsonEscenario["nombre"].Value;
                 o.GetComponent<EscenarioListado>().json = jsonEscenario;

@@ -9,7 +9,7 @@ using System.Reflection;
 /// </summary>
 public class Mapa
 {
-    private UnityEngine.GameObject feedbackHelper;
+    private GameObject feedbackHelper;
 
     /// <summary>
     /// Each point holds at most one square; adding the same point twice throws.
@@ -18,7 +18,7 @@ public class Mapa
 
     private int cantPiezasTotales;
 
-    public Mapa(UnityEngine.GameObject feedbackh)
+    public Mapa(GameObject feedbackh)
     {
         this.feedbackHelper = feedbackh;
     }
@@ -66,7 +66,7 @@ public class Mapa
             // The upper bound of the integer Range is exclusive, so the count is from 1 to one
             // less than the number of candidates; with 5 candidates it is 1 to 4, and a single
             // candidate gives 1.
-            cantPiezasRandom = (UnityEngine.Random.Range(1, casillerosTerrestres.Count));
+            cantPiezasRandom = UnityEngine.Random.Range(1, casillerosTerrestres.Count);
 
             this.feedbackHelper.GetComponent<FeedbackHelper>().cantPiezasRandom = cantPiezasRandom;
 
